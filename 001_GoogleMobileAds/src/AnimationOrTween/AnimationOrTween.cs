@@ -1,0 +1,50 @@
+namespace AnimationOrTween
+{
+	/// <summary>
+	/// Numeric values matter: Reverse and Forward are -1 and 1, so they can be used as a sign.
+	/// </summary>
+	public enum Direction
+	{
+		Reverse = -1,
+		Toggle = 0,
+		Forward = 1,
+	}
+
+	public enum DisableCondition
+	{
+		/// <summary>
+		/// Matched against Direction values, -1 for reverse and 1 for forward.
+		/// </summary>
+		DisableAfterReverse = -1,
+		DoNotDisable = 0,
+		DisableAfterForward = 1,
+	}
+
+	public enum EnableCondition
+	{
+		DoNothing = 0,
+		EnableThenPlay = 1,
+	}
+
+	/// <summary>
+	/// Values are stored as integers in serialized components, so existing entries must not be
+	/// renumbered.
+	/// </summary>
+	public enum Trigger
+	{
+		OnClick = 0,
+		OnHover = 1,
+		OnPress = 2,
+		OnHoverTrue = 3,
+		OnHoverFalse = 4,
+		OnPressTrue = 5,
+		OnPressFalse = 6,
+		OnActivate = 7,
+		OnActivateTrue = 8,
+		OnActivateFalse = 9,
+		OnDoubleClick = 10,
+		OnSelect = 11,
+		OnSelectTrue = 12,
+		OnSelectFalse = 13,
+	}
+}

@@ -1,0 +1,59 @@
+/*
+ * Points a camera at a target each frame and moves it to match the target's x and y, keeping its
+ * own z.
+ */
+using System;
+using UnityEngine;
+
+[Serializable]
+public class minimap : MonoBehaviour
+{
+	public Transform target;
+	public float damping;
+	public bool smooth;
+	
+	public minimap()
+	{
+		damping = 6f;
+		smooth = true;
+	}
+	
+	public virtual void LateUpdate()
+	{
+		if (target)
+		{
+		    if (smooth)
+		    {
+		        var _targetRotation = Quaternion.LookRotation(target.position - transform.position);
+		        // The blend factor is damping times frame time. At 60 fps with damping 6, each
+		        // frame covers about a tenth of the remaining turn.
+		        transform.rotation = Quaternion.Slerp(transform.rotation, _targetRotation, Time.deltaTime * damping);
+		    }
+		    else
+		    {
+		        transform.LookAt(target);
+		    }
+		    var newPosZ = target.position.y;
+		    var _position = transform.position;
+		    _position.y = newPosZ;
+		    transform.position = _position;
+		    var newPosX = target.position.x;
+		    var _position1 = transform.position;
+		    _position1.x = newPosX;
+		    transform.position = _position1;
+		}
+	}
+	
+	public virtual void Start()
+	{
+		if ((bool) GetComponent<Rigidbody>())
+		{
+		    // Keeps physics from spinning the body, so only LateUpdate sets its rotation.
+		    GetComponent<Rigidbody>().freezeRotation = true;
+		}
+	}
+	
+	public virtual void Main()
+	{
+	}
+}
