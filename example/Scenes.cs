@@ -13,6 +13,13 @@ public static partial class Scenes
 		switch (name)
 		{
 			case "logo": Logo(); return true;
+			case "menu": Menu(); return true;
+			case "gameover": GameOver(); return true;
+			case "mapa": Map(1); return true;
+			case "mapa2": Map(2); return true;
+			case "mapa3": Map(3); return true;
+			case "mapa4": Map(4); return true;
+			case "map_multiplayer": Multiplayer(); return true;
 			default: return false;
 		}
 	}
