@@ -42,9 +42,12 @@ public static class Program
 			{
 				case "wait": Engine.Run(float.Parse(w[1], CultureInfo.InvariantCulture)); break;
 				case "send":
-					GameObject target = GameObject.Find(w[1]);
+					// A name may hold spaces: the longest run of words that names an active object.
+					int m = w.Length - 1;
+					while (m > 2 && GameObject.Find(string.Join(" ", w, 1, m - 1)) == null) m--;
+					GameObject target = GameObject.Find(string.Join(" ", w, 1, m - 1));
 					if (target == null) { Engine.Out.WriteLine($"No active object named '{w[1]}'"); break; }
-					Engine.Send(target, w[2], w.Length > 3 ? Value(string.Join(" ", w.Skip(3))) : null, true);
+					Engine.Send(target, w[m], w.Length > m + 1 ? Value(string.Join(" ", w.Skip(m + 1))) : null, true);
 					Engine.Frame();
 					break;
 				case "key": Input.PressKey(w[1]); Engine.Frame(); break;
@@ -57,6 +60,7 @@ public static class Program
 						.Select(i => ((TouchPhase)Enum.Parse(typeof(TouchPhase), w[1 + 3 * i], true), new Vector2(Float(w[2 + 3 * i]), Float(w[3 + 3 * i])))).ToArray());
 					Engine.Frame();
 					break;
+				case "set": Set(string.Join(" ", w, 1, w.Length - 4), w[w.Length - 3], w[w.Length - 2], w[w.Length - 1]); break;
 				case "show": Show(string.Join(" ", w.Skip(1))); break;
 				case "gui": foreach (string d in GUI.Drawn) Engine.Out.WriteLine(d); break;
 				case "load": Engine.LoadScene(w[1]); break;
@@ -71,16 +75,29 @@ public static class Program
 
 	static float Float(string s) => float.Parse(s, CultureInfo.InvariantCulture);
 
+	/// <summary>Sets a public field of a component, as the inspector does while the game runs.</summary>
+	static void Set(string name, string component, string field, string value)
+	{
+		Component c = Engine.AllObjects.FirstOrDefault(g => g.name == name)?.GetComponent(component);
+		FieldInfo f = c?.GetType().GetField(field);
+		if (f == null) { Engine.Out.WriteLine($"No field {component}.{field} on an object named '{name}'"); return; }
+		f.SetValue(c, Convert.ChangeType(Value(value), f.FieldType, CultureInfo.InvariantCulture));
+	}
+
 	static object Value(string s) =>
 		int.TryParse(s, NumberStyles.Integer, CultureInfo.InvariantCulture, out int i) ? i
 		: float.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out float f) ? f
 		: bool.TryParse(s, out bool b) ? b : (object)s;
 
-	/// <summary>Prints an object's state and each component's public fields and visible state.</summary>
+	/// <summary>Prints the state of each object of that name and each component's public fields and visible state.</summary>
 	public static void Show(string name)
 	{
-		GameObject go = Engine.AllObjects.FirstOrDefault(g => g.name == name);
-		if (go == null) { Engine.Out.WriteLine($"No object named '{name}'"); return; }
+		if (!Engine.AllObjects.Any(g => g.name == name)) Engine.Out.WriteLine($"No object named '{name}'");
+		foreach (GameObject go in Engine.AllObjects.Where(g => g.name == name)) Show(go);
+	}
+
+	static void Show(GameObject go)
+	{
 		Engine.Out.WriteLine($"{go.name}: active {go.activeInHierarchy}, position {go.transform.position}, rotation {go.transform.eulerAngles}, tag {go.tag}");
 		foreach (Component c in go.GetComponents<Component>().Skip(1))
 		{

@@ -40,8 +40,7 @@ namespace UnityEngine
 		/// <summary>Forgets every object and all input, and starts time again from zero.</summary>
 		public static void Reset()
 		{
-			foreach (GameObject go in Objects.ToList()) go.destroyed = true;
-			Objects.Clear();
+			foreach (GameObject go in Objects.ToList()) DestroyObject(go);
 			Errors.Clear();
 			pendingLoad = null;
 			QuitRequested = false;
@@ -169,7 +168,7 @@ namespace UnityEngine
 
 		static readonly Dictionary<(Type, string, int), MethodInfo> methods = new Dictionary<(Type, string, int), MethodInfo>();
 
-		static MethodInfo FindMethod(Type type, string name, int args)
+		internal static MethodInfo FindMethod(Type type, string name, int args)
 		{
 			if (methods.TryGetValue((type, name, args), out MethodInfo found)) return found;
 			for (Type t = type; t != null && found == null; t = t.BaseType)

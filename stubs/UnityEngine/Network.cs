@@ -1,7 +1,8 @@
 // Stand-in for Unity's legacy networking in one process: this peer and one other connected peer.
 // Network.Instantiate makes this peer's copy and the other peer's copy of an object; an RPC reaches
-// the copies of the same view that the mode names, and buffered calls reach copies made later.
-// No game server is run.
+// the copies of the same view that the mode names (only methods marked [RPC] take it, disabled
+// scripts too), and buffered calls reach copies made later. The other peer's copies live in that
+// peer's world: they do not touch this peer's objects. No game server is run.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -25,7 +26,7 @@ namespace UnityEngine
 			bool others = mode == RPCMode.Others || mode == RPCMode.OthersBuffered;
 			if (mode == RPCMode.OthersBuffered || mode == RPCMode.AllBuffered) Network.buffered.Add((viewID, this, name, args, others));
 			foreach (NetworkView view in Network.Views(viewID))
-				if (view != this || !others) Network.Deliver(view, name, args);
+				if (!others || Network.Theirs(view.gameObject) != Network.Theirs(gameObject)) Network.Deliver(view, name, args);
 		}
 	}
 
@@ -35,23 +36,30 @@ namespace UnityEngine
 		static int lastViewID;
 		internal static readonly List<(int id, NetworkView sender, string name, object[] args, bool others)> buffered = new List<(int, NetworkView, string, object[], bool)>();
 
-		internal static void Reset() { buffered.Clear(); isServer = true; }
+		/// <summary>The objects held by the other peer.</summary>
+		static readonly HashSet<GameObject> theirs = new HashSet<GameObject>();
+
+		internal static void Reset() { buffered.Clear(); theirs.Clear(); isServer = true; }
+
+		internal static bool Theirs(GameObject go) => theirs.Contains(go.transform.root.gameObject);
 
 		internal static IEnumerable<NetworkView> Views(int id) =>
 			Engine.Objects.SelectMany(g => g.components.OfType<NetworkView>()).Where(v => v.viewID == id).ToList();
 
 		internal static void Deliver(NetworkView view, string name, object[] args)
 		{
+			bool found = false;
 			foreach (MonoBehaviour mb in view.GetComponents<MonoBehaviour>())
-				Engine.Invoke(mb, name, args);
+				if (Engine.FindMethod(mb.GetType(), name, args.Length)?.IsDefined(typeof(RPC), true) == true) found |= Engine.Invoke(mb, name, args);
+			if (!found) Engine.Out.WriteLine($"RPC call failed because the function '{name}' does not exist in any script attached to '{view.name}'");
 		}
 
 		/// <summary>Makes this peer's copy (returned) and the other peer's copy; buffered calls for the view reach the new copies.</summary>
 		public static Object Instantiate(Object prefab, Vector3 position, Quaternion rotation, int group)
 		{
 			int id = ++lastViewID + 1000;
-			GameObject theirs = Make(prefab, position, rotation, id, false);
 			GameObject mine = Make(prefab, position, rotation, id, true);
+			theirs.Add(Make(prefab, position, rotation, id, false));
 			return mine;
 		}
 

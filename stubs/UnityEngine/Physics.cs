@@ -1,5 +1,6 @@
 // Stand-in for Unity's physics: box colliders by size, layers by the project's names, rigid bodies
-// moved by forces, OverlapSphere, and OnCollisionEnter sent once when two colliders start to touch.
+// moved by forces, OverlapSphere, and OnCollisionEnter sent once when two colliders of one peer's
+// world start to touch.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -88,7 +89,7 @@ namespace UnityEngine
 				for (int j = i + 1; j < all.Count; j++)
 				{
 					Collider a = all[i], b = all[j];
-					if (a.gameObject == b.gameObject || !a.GetComponent<Rigidbody>() && !b.GetComponent<Rigidbody>() || !Touch(a, b)) continue;
+					if (a.gameObject == b.gameObject || Network.Theirs(a.gameObject) != Network.Theirs(b.gameObject) || !a.GetComponent<Rigidbody>() && !b.GetComponent<Rigidbody>() || !Touch(a, b)) continue;
 					now.Add((a, b));
 					if (touching.Contains((a, b))) continue;
 					Engine.Send(a.gameObject, "OnCollisionEnter", new Collision { collider = b }, true, false);
