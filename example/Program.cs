@@ -67,7 +67,7 @@ public static class Program
 				default: Engine.Out.WriteLine("Unknown command: " + w[0]); break;
 			}
 		}
-		catch (Exception e) when (e is FormatException || e is IndexOutOfRangeException || e is ArgumentException)
+		catch (Exception e) when (e is FormatException || e is IndexOutOfRangeException || e is ArgumentException || e is InvalidCastException)
 		{
 			Engine.Out.WriteLine($"Cannot read '{line}': {e.Message}");
 		}

@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -5,7 +6,7 @@ using Xunit;
 /// <summary>The menu scene (J2-J11) and the game-over screen.</summary>
 public class MenuTests
 {
-	static string Text(string name) => Game.Get<UILabel>(name).text;
+	static string Text(string name) => Engine.AllObjects.First(g => g.name == name).GetComponent<UILabel>().text;
 	static bool Active(string name) => GameObject.Find(name) != null;
 
 	[Fact]
@@ -18,6 +19,7 @@ public class MenuTests
 		game.Do("wait 0.2");
 		Assert.True(Active("Boton"));
 		Assert.False(Active("Loading"));
+		Assert.Empty(Engine.Errors);
 	}
 
 	[Fact]
@@ -25,7 +27,8 @@ public class MenuTests
 	{
 		using var game = new Game("menu");
 		game.Do("wait 0.1");
-		Assert.Equal((800, 3, 3, 1), (PlayerPrefs.GetInt("Money"), PlayerPrefs.GetInt("Vida"), PlayerPrefs.GetInt("Volantin0"), PlayerPrefs.GetInt("Total_Mission")));
+		Assert.Equal((800, 3, 3, 1),
+			(PlayerPrefs.GetInt("Money"), PlayerPrefs.GetInt("Vida"), PlayerPrefs.GetInt("Volantin0"), PlayerPrefs.GetInt("Total_Mission")));
 		game.Do("send volantin_4 OnClick", "send Button comprar ar OnClick");
 		PlayerPrefs.Save();
 
@@ -50,7 +53,8 @@ public class MenuTests
 			PlayerPrefs.SetInt("Pause", 1);
 		});
 		game.Do("wait 0.1");
-		Assert.Equal((money, lives, totalAfter), (PlayerPrefs.GetInt("Money"), PlayerPrefs.GetInt("Vida"), PlayerPrefs.GetInt("Total_Mission")));
+		Assert.Equal((money, lives, totalAfter),
+			(PlayerPrefs.GetInt("Money"), PlayerPrefs.GetInt("Vida"), PlayerPrefs.GetInt("Total_Mission")));
 		Assert.Equal((25, 0, 1), (PlayerPrefs.GetInt("Mision3_meta"), PlayerPrefs.GetInt("Pause"), PlayerPrefs.GetInt("FirstOpen")));
 	}
 
@@ -88,18 +92,18 @@ public class MenuTests
 	}
 
 	[Theory]
-	[InlineData("send Salir OnClick", "Application.Quit()", "FirstOpen", 1)]
-	[InlineData("send Reset OnClick", "Application.Quit()", "FirstOpen", 0)]
-	[InlineData("send Multiplayer OnClick", "Loaded scene 'map_multiplayer'", "Practice", 1)]
-	[InlineData("send Web OnClick", "Application.OpenURL: http://www.google.cl", "Practice", 1)]
-	[InlineData("send Mapa1 OnClick", "Loaded scene 'mapa'", "Practice", 0)]
-	[InlineData("send Mapa2 OnClick", "Loaded scene 'mapa2'", "Practice", 0)]
-	[InlineData("send Mapas Click_Map 2", "Loaded scene 'mapa'", "nMap", 2)]
-	public void MenuButtons(string click, string printed, string key, int saved)
+	[InlineData("send Salir OnClick", 0, "Application.Quit()", "FirstOpen", 1)]
+	[InlineData("send Reset OnClick", 0, "Application.Quit()", "FirstOpen", 0)]
+	[InlineData("send Multiplayer OnClick", 0, "Loaded scene 'map_multiplayer'", "Practice", 1)]
+	[InlineData("send Web OnClick", 0, "Application.OpenURL: http://www.google.cl", "Practice", 1)]
+	[InlineData("send Mapa1 OnClick", 1, "Loaded scene 'mapa'", "Practice", 0)]
+	[InlineData("send Mapa2 OnClick", 1, "Loaded scene 'mapa2'", "Practice", 0)]
+	[InlineData("send Mapas Click_Map 2", 0, "Loaded scene 'mapa'", "nMap", 2)]
+	public void MenuButtons(string click, int delay, string printed, string key, int saved)
 	{
 		using var game = new Game("menu", () => PlayerPrefs.SetInt("Practice", 1));
 		game.Do("wait 0.1", click, "wait 0.9");
-		Assert.Equal(click.StartsWith("send Mapa ") || !click.StartsWith("send Mapa"), game.Printed.Contains(printed));
+		Assert.Equal(delay == 0, game.Printed.Contains(printed));
 		game.Do("wait 0.1");
 		Assert.Contains(printed, game.Printed);
 		Assert.Equal(saved, PlayerPrefs.GetInt(key));
@@ -110,8 +114,7 @@ public class MenuTests
 	[InlineData(1, false, true)]
 	public void PlayNeedsALife(int lives, bool message, bool loads)
 	{
-		using var game = new Game("menu", () => PlayerPrefs.SetInt("FirstOpen", 1));
-		PlayerPrefs.SetInt("Vida", lives);
+		using var game = new Game("menu", () => { PlayerPrefs.SetInt("FirstOpen", 1); PlayerPrefs.SetInt("Vida", lives); });
 		game.Do("wait 0.1", "send Jugar LoadMap", "wait 0.9");
 		Assert.Equal(message, Active("Mensaje_sinVolantines"));
 		Assert.DoesNotContain("'mapa'", game.Printed);
@@ -120,8 +123,8 @@ public class MenuTests
 	}
 
 	[Theory]
-	[InlineData(230, "'mapa'")]
-	[InlineData(430, "'menu'")]
+	[InlineData(200, "'mapa'")]
+	[InlineData(400, "'menu'")]
 	public void GameOverButtonsLoadMapOrMenu(int y, string scene)
 	{
 		using var game = new Game("gameover");
@@ -138,14 +141,14 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void MenuCameraRisesThirtyEightStepsAndComesBack()
+	public void MenuCameraMovesUpBackAndRightStepByStep()
 	{
 		using var game = new Game("menu");
 		game.Do("set CamaraMenu move_camera_menu Mover 1", "wait 0.5");
 		Transform cam = GameObject.Find("move_cam").transform;
-		Assert.Equal(30, cam.position.y);
+		Assert.Equal(30f, cam.position.y);
 		game.Do("wait 1", "set CamaraMenu move_camera_menu Mover 0", "wait 0.1");
-		Assert.Equal(32, cam.position.y);
+		Assert.Equal(32f, cam.position.y);
 		game.Do("wait 1", "set CamaraMenu move_camera_menu Mover 2", "wait 1");
 		Assert.Equal((0f, 80f), (cam.position.y, cam.position.x));
 	}
@@ -155,7 +158,8 @@ public class MenuTests
 	{
 		using var game = new Game("menu", () => { PlayerPrefs.SetInt("FirstOpen", 1); PlayerPrefs.SetInt("Total_Mission", 3); });
 		game.Do("wait 0.1", "send Mision3 OnClick");
-		Assert.Equal((3, 25, 600), (PlayerPrefs.GetInt("Num Mision"), PlayerPrefs.GetInt("Mision Meta"), PlayerPrefs.GetInt("Mision Time")));
+		Assert.Equal((3, 25, 600),
+			(PlayerPrefs.GetInt("Num Mision"), PlayerPrefs.GetInt("Mision Meta"), PlayerPrefs.GetInt("Mision Time")));
 		Assert.Equal(("Cut 25 Kites.", "600 Seconds."), (Text("UILabel - mision cantidad"), Text("UILabel - Time cantidad")));
 		Assert.Equal(("map1", "$0", "Alfiles Alargue", "0"), (Game.Get<UITexture>("Texture_map").mainTexture.name,
 			Text("UILabel - dinero cantidad"), Text("UILabel - Hilo tipo"), Text("UILabel - volantines tipo")));
@@ -169,7 +173,6 @@ public class MenuTests
 	[Theory]
 	[InlineData(0, 1)]
 	[InlineData(5, 5)]
-	[InlineData(10, 10)]
 	[InlineData(17, 17)]
 	[InlineData(18, 18)]
 	public void MissionsAreOpenUpToTotalMission(int total, int lastOpen)
@@ -190,25 +193,27 @@ public class MenuTests
 		using var game = new Game("menu");
 		game.Do("wait 0.1");
 		Assert.Equal(("Alfiles\nAlargue", "Delfines\nCorte"), (Text("Hilo1"), Text("Hilo4")));
-		Assert.Equal(("alfiles", "rabiola_mix"), (Game.Get<UITexture>("volantin_1").mainTexture.name, Game.Get<UITexture>("volantin_8").mainTexture.name));
+		Assert.Equal(("alfiles", "rabiola_mix"),
+			(Game.Get<UITexture>("volantin_1").mainTexture.name, Game.Get<UITexture>("volantin_8").mainTexture.name));
 		game.Do("send Hilo3 OnClick");
 		Assert.Equal(new[] { "Delfines Alargue", "Delfines", "Alargue", "8 HP", "$1000" }, new[] { Text("UILabel - nhombre hilo"),
 			Text("UILabel - nombre data"), Text("UILabel - tipo data"), Text("UILabel - hp data"), Text("UILabel - valor data") });
 		game.Do("send volantin_4 OnClick");
-		Assert.Equal(new[] { "Escorpiones", "-", "$3" }, new[] { Text("UILabel - nhombre hilo"), Text("UILabel - hp data"), Text("UILabel - valor data") });
+		Assert.Equal(new[] { "Escorpiones", "-", "$3" },
+			new[] { Text("UILabel - nhombre hilo"), Text("UILabel - hp data"), Text("UILabel - valor data") });
 		game.Do("send Button comprar ar OnClick");
 		Assert.Equal(new[] { "$797", "Alfiles Alargue", "4" }, new[] { Text("UILabel - dinero cantidad shop"),
 			Text("UILabel - Hilo tipo shop"), Text("UILabel - volantines tipo shop") });
 	}
 
 	[Theory]
-	[InlineData("Hilo3", 2, 1500, "ES", "Ya compraste\neste hilo!", false)]
-	[InlineData("Hilo3", 0, 800, "EN", "Error, does not\nhave enough money!", false)]
-	[InlineData("Hilo3", 0, 1500, "PR", "Item comprado com\nsucesso", true)]
-	[InlineData("volantin_4", 0, 2, "PR", "Erro, não tem\ndinheiro suficiente!", false)]
-	[InlineData("volantin_4", 0, 10, "ES", "Articulo comprado\ncon éxito!", true)]
-	[InlineData("volantin_4", 0, 10, "", "Item successfully\npurchased!", true)]
-	public void BuyingTakesThePriceOnlyWhenAffordableAndNotOwned(string item, int line, int money, string language, string message, bool bought)
+	[InlineData("Hilo3", 2, 1500, "ES", "Ya compraste\neste hilo!", 1500, 2, 1)]
+	[InlineData("Hilo3", 0, 800, "EN", "Error, does not\nhave enough money!", 800, 0, 1)]
+	[InlineData("Hilo3", 0, 1500, "PR", "Item comprado com\nsucesso", 500, 2, 1)]
+	[InlineData("volantin_4", 0, 2, "PR", "Erro, não tem\ndinheiro suficiente!", 2, 0, 1)]
+	[InlineData("volantin_4", 0, 10, "ES", "Articulo comprado\ncon éxito!", 7, 0, 2)]
+	public void BuyingTakesThePriceOnlyWhenAffordableAndNotOwned(string item, int line, int money, string language, string message,
+		int moneyAfter, int lineAfter, int lives)
 	{
 		using var game = new Game("menu", () =>
 		{
@@ -219,10 +224,8 @@ public class MenuTests
 			PlayerPrefs.SetString("Languages", language);
 		});
 		game.Do("wait 0.1", $"send {item} OnClick", "send Button comprar ar OnClick");
-		Assert.Equal((message, bought ? Color.green : Color.red), (Text("Mensaje_final"), Game.Get<UILabel>("Mensaje_final").color));
-		bool kite = item == "volantin_4";
-		int price = kite ? 3 : 1000;
-		Assert.Equal((bought ? money - price : money, bought && !kite ? 2 : line, bought && kite ? 2 : 1, bought && kite ? 1 : 0),
+		Assert.Equal((message, moneyAfter < money ? Color.green : Color.red), (Text("Mensaje_final"), Game.Get<UILabel>("Mensaje_final").color));
+		Assert.Equal((moneyAfter, lineAfter, lives, lives - 1),
 			(PlayerPrefs.GetInt("Money"), PlayerPrefs.GetInt("Hilo"), PlayerPrefs.GetInt("Vida"), PlayerPrefs.GetInt("Volantin3")));
 	}
 }

@@ -84,7 +84,8 @@ namespace UnityEngine
 			foreach (MonoBehaviour mb in Live()) if (mb.started) Call(mb, "LateUpdate");
 
 			GUI.BeginFrame();
-			foreach (MonoBehaviour mb in Live()) if (mb.started) Call(mb, "OnGUI");
+			// Each script's OnGUI starts with the default skin, as in Unity.
+			foreach (MonoBehaviour mb in Live()) if (mb.started) { GUI.skin = null; Call(mb, "OnGUI"); }
 			Input.Clear();
 
 			if (pendingLoad != null) { string name = pendingLoad; pendingLoad = null; LoadScene(name); }
