@@ -47,8 +47,7 @@ public static class Program
 					while (m > 2 && GameObject.Find(string.Join(" ", w, 1, m - 1)) == null) m--;
 					GameObject target = GameObject.Find(string.Join(" ", w, 1, m - 1));
 					if (target == null) { Engine.Out.WriteLine($"No active object named '{w[1]}'"); break; }
-					Engine.Send(target, w[m], w.Length > m + 1 ? Value(string.Join(" ", w.Skip(m + 1))) : null, true);
-					Engine.Frame();
+					Engine.Frame(() => Engine.Send(target, w[m], w.Length > m + 1 ? Value(string.Join(" ", w.Skip(m + 1))) : null, true));
 					break;
 				case "key": Input.PressKey(w[1]); Engine.Frame(); break;
 				case "mouse":

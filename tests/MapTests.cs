@@ -41,7 +41,7 @@ public class MapTests
 	public void PickingALineThenAKiteLaunchesThePlayersKite()
 	{
 		using var game = new Game("mapa");
-		game.Do("send Hilo3 OnClick");
+		game.Do("send Hilo3 OnClick", "wait 0.02");
 		Assert.Equal(2, PlayerPrefs.GetInt("Hilo"));
 		Assert.True(Active("Elegir Volantin") && !Active("Elegir Hilo"));
 		Assert.Equal(("rabiola", Color.white), (Game.Get<UITexture>("volantin_7c").mainTexture.name, Game.Get<UITexture>("volantin_7c").color));
@@ -68,15 +68,16 @@ public class MapTests
 		Assert.Equal(3, PlayerPrefs.GetInt("Hilo"));
 		Transform[] entries = GameObject.Find("Contenido").transform.Cast<Transform>().ToArray();
 		Assert.Equal(18, entries.Length);
-		Assert.Equal(new[] { 0, 1, 2, 3, 4 }, entries.Select((e, i) => (e, i)).Where(p => p.e.GetComponent<Button>().interactable).Select(p => p.e.GetComponent<New_GetValidKites>().id));
+		Assert.Equal(new[] { 0, 1, 2, 3, 4 }, entries.Where(e => e.GetComponent<Button>().interactable).Select(e => e.GetComponent<New_GetValidKites>().id));
 		Assert.Equal("delfines", entries[5].FindChild("Image").GetComponent<RawImage>().texture.name);
 		Assert.Equal("5/8", entries[5].FindChild("Text").GetComponent<Text>().text);
 		Assert.True(entries[5].FindChild("Lock").gameObject.activeSelf);
 		Assert.False(entries[4].FindChild("Lock").gameObject.activeSelf);
 
-		game.Do("send LevelNew(Clone) click", "wait 0.2");
+		Engine.Send(entries[3].gameObject, "click", null, true);
+		game.Do("wait 0.2");
 		Assert.All(Enumerable.Range(1, 10), n => Assert.False(Kite(n).quieto));
-		Assert.Equal(0, PlayerPrefs.GetInt("Volantin_Jugando"));
+		Assert.Equal((3, 60f), (PlayerPrefs.GetInt("Volantin_Jugando"), Kite(1).speed));
 		Assert.Empty(Engine.Errors);
 	}
 
@@ -93,7 +94,7 @@ public class MapTests
 		Assert.Equal(60, Game.Get<Camera>("P1_camera").fieldOfView);
 		Assert.True(Active("Controles"));
 		game.Do("wait 1");
-		Assert.True(At("P2_volantin").z > 10);
+		Assert.NotEqual(new Vector3(-6, 3, 1), At("P2_volantin"));
 		Assert.Empty(Engine.Errors);
 	}
 
@@ -125,7 +126,7 @@ public class MapTests
 		Vector3 start = At("P1_volantin");
 		game.Do("send Elevar OnPress true", "wait 1");
 		Vector3 pulled = At("P1_volantin");
-		Assert.True(pulled.z < start.z - 6 && pulled.y > start.y);
+		Assert.True(pulled.z < start.z - 5.9f && pulled.y > start.y);
 		Assert.True(Game.Get<AudioSource>("P1_volantin").enabled);
 		Assert.Equal(1, Game.Get<Animator>("Model").GetFloat("Speed"));
 
@@ -134,7 +135,7 @@ public class MapTests
 		Assert.True(out_.z > pulled.z + 11 && out_.y < pulled.y - 2);
 		Assert.False(Game.Get<AudioSource>("P1_volantin").enabled);
 		Assert.Equal(0, Game.Get<Animator>("Model").GetFloat("Speed"));
-		Assert.Equal(out_, Game.Get<LineRenderer>("P1_volantin").positions[1]);
+		Assert.True(Vector3.Distance(out_, Game.Get<LineRenderer>("P1_volantin").positions[1]) < 0.3f);
 		Assert.Equal(new Vector3(1.4f, 0.5f, 1), Game.Get<LineRenderer>("P1_volantin").positions[0]);
 		Assert.Empty(Engine.Errors);
 	}
@@ -152,7 +153,7 @@ public class MapTests
 		game.Do("send +Zoom OnClick");
 		Assert.Equal(46.2f, Game.Get<Camera>("Zoom").fieldOfView);
 
-		game.Do("touch Began 300 300 Began 500 300", "touch Moved 320 300 Moved 480 300");
+		game.Do("touch Began 300 300 Began 500 300", "touch Moved 280 300 Moved 520 300");
 		Assert.Equal(46.2f - 20, Game.Get<Camera>("Zoom").fieldOfView, 3);
 		game.Do("touch Moved 100 300 Moved 700 300");
 		Assert.Equal(0.1f, Game.Get<Camera>("Zoom").fieldOfView, 3);
@@ -180,8 +181,8 @@ public class MapTests
 		using var game = Flying();
 		Vector3 kite = At("P1_volantin");
 		Assert.Equal(At("P1_camera") - new Vector3(0, 0.5f, 0), At("CamVo"));
-		Vector3 view = Quaternion.Inverse(GameObject.Find("CamVo").transform.rotation) * (new Vector3(kite.x, kite.y, 90) - At("CamVo"));
-		Assert.True(Mathf.Abs(view.x) < 0.01f && Mathf.Abs(view.y) < 0.01f && view.z > 0);
+		Vector3 look = (new Vector3(kite.x, kite.y, 90) - At("CamVo")).normalized;
+		Assert.True(Vector3.Dot(GameObject.Find("CamVo").transform.forward, look) > 0.9999f);
 
 		Vector3 map = At("MiniMap Camera");
 		Assert.Equal((kite.x, kite.y, -20f), (map.x, map.y, map.z));

@@ -68,8 +68,8 @@ namespace UnityEngine
 
 		internal static void RequestLoad(string name) => pendingLoad = name;
 
-		/// <summary>Runs one frame of 1/60 s.</summary>
-		public static void Frame()
+		/// <summary>Runs one frame of 1/60 s; input events, if given, are delivered after Start and before Update.</summary>
+		public static void Frame(Action events = null)
 		{
 			Time.deltaTime = 1f / 60f;
 			Time.time += Time.deltaTime;
@@ -79,6 +79,7 @@ namespace UnityEngine
 			List<MonoBehaviour> live = Live();
 			foreach (MonoBehaviour mb in live)
 				if (!mb.started && IsLive(mb)) { mb.started = true; Call(mb, "Start"); }
+			events?.Invoke();
 			foreach (MonoBehaviour mb in live) if (mb.started && IsLive(mb)) Call(mb, "Update");
 			RunRoutines();
 			foreach (MonoBehaviour mb in Live()) if (mb.started) Call(mb, "LateUpdate");
