@@ -474,6 +474,7 @@ public class Artificial_inteligence : MonoBehaviour {
 			// Kite height above its own handler, used by the climb and descend thresholds below.
 			tempY = dron_V.transform.position.y - dron_C.transform.position.y;
 			DistanciaMax = Distancia + 20;
+			distance = Vector3.Distance(dron_C.transform.position, dron_V.transform.position);
 			// tiempo grows by a fixed 0.02 each frame, not by elapsed time. So "tiempo > 8" below
 			// needs 400 frames with tiempo_bool set, and "tiempo > 5" needs 250, whatever the
 			// frame rate.
