@@ -269,7 +269,7 @@ public class CombatTests
 
 	static readonly string[] Headings = { "arriba", "arriba_derecha", "derecha", "derecha_abajo", "abajo", "abajo_izquierda", "izquierda", "izquierda_arriba" };
 
-	/// <summary>A rival letting out line turns about its own up axis from straight down; its Euler angles name its heading.</summary>
+	/// <summary>A rival letting out line turns about its own y axis from (90, 0, 0); Unity's Euler angles of the turn name its heading.</summary>
 	[Theory]
 	[InlineData(0, "arriba")]
 	[InlineData(46, "izquierda_arriba")]
