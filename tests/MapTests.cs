@@ -66,7 +66,7 @@ public class MapTests
 		using var game = new Game("mapa", () => PlayerPrefs.SetInt("highscore", 5));
 		game.Do("send IngameFuncs Click_Hilo 3", "send Lista UpdateList");
 		Assert.Equal(3, PlayerPrefs.GetInt("Hilo"));
-		Transform[] entries = GameObject.Find("Contenido").transform.Cast<Transform>().ToArray();
+		Transform[] entries = Engine.AllObjects.Where(g => g.transform.parent == GameObject.Find("Contenido").transform).Select(g => g.transform).ToArray();
 		Assert.Equal(18, entries.Length);
 		Assert.Equal(new[] { 0, 1, 2, 3, 4 }, entries.Where(e => e.GetComponent<Button>().interactable).Select(e => e.GetComponent<New_GetValidKites>().id));
 		Assert.Equal("delfines", entries[5].FindChild("Image").GetComponent<RawImage>().texture.name);

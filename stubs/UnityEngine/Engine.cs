@@ -287,7 +287,6 @@ namespace UnityEngine
 
 	public static class Application
 	{
-		public static string loadedLevelName => Engine.LoadedScene;
 		/// <summary>The scene is built at the end of this frame.</summary>
 		public static void LoadLevel(string name) => Engine.RequestLoad(name);
 		public static void Quit() { Engine.Out.WriteLine("Application.Quit()"); Engine.QuitRequested = true; }
@@ -322,7 +321,6 @@ namespace UnityEngine
 		public static bool GetKeyDown(string name) => keysDown.Contains(name);
 		public static bool GetMouseButton(int button) => button == 0 && mouseHeld;
 		public static bool GetMouseButtonDown(int button) => button == 0 && mouseDown;
-		public static bool GetMouseButtonUp(int button) => button == 0 && mouseUp;
 		public static Touch GetTouch(int index) => touches[index];
 
 		public static void PressKey(string name) => keysDown.Add(name);
@@ -384,7 +382,6 @@ namespace UnityEngine
 		public static string GetString(string key) => values.TryGetValue(key, out object v) && v is string s ? s : "";
 		public static void SetInt(string key, int value) => values[key] = value;
 		public static void SetString(string key, string value) => values[key] = value ?? "";
-		public static bool HasKey(string key) => values.ContainsKey(key);
 
 		public static void Save()
 		{

@@ -25,7 +25,6 @@ namespace UnityEngine
 	{
 		public float x, y, z;
 		public Vector3(float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
-		public Vector3(float x, float y) : this(x, y, 0) { }
 		public static Vector3 zero => new Vector3(0, 0, 0);
 		public static Vector3 one => new Vector3(1, 1, 1);
 		public static Vector3 up => new Vector3(0, 1, 0);
@@ -97,7 +96,6 @@ namespace UnityEngine
 		/// <summary>Unity's order: a rotation of z degrees about Z, then x about X, then y about Y.</summary>
 		public static Quaternion Euler(float x, float y, float z) =>
 			AngleAxis(y, Vector3.up) * AngleAxis(x, Vector3.right) * AngleAxis(z, Vector3.forward);
-		public static Quaternion Euler(Vector3 e) => Euler(e.x, e.y, e.z);
 
 		/// <summary>The angles Euler would take back to this rotation, each in 0..360.</summary>
 		public Vector3 eulerAngles
@@ -197,7 +195,6 @@ namespace UnityEngine
 		public static float Atan(float f) => (float)Math.Atan(f);
 		public static float Sign(float f) => f >= 0f ? 1f : -1f;
 		public static float Max(float a, float b) => a > b ? a : b;
-		public static float Min(float a, float b) => a < b ? a : b;
 		public static float Clamp(float v, float min, float max) => v < min ? min : v > max ? max : v;
 		public static float Clamp01(float v) => Clamp(v, 0f, 1f);
 		public static bool Approximately(float a, float b) =>
@@ -234,7 +231,6 @@ namespace UnityEngine
 		public static Color red => new Color(1, 0, 0);
 		public static Color green => new Color(0, 1, 0);
 		public static Color yellow => new Color(1, 0.92156863f, 0.015686275f);
-		public static Color clear => new Color(0, 0, 0, 0);
 		public static bool operator ==(Color x, Color y) => x.r == y.r && x.g == y.g && x.b == y.b && x.a == y.a;
 		public static bool operator !=(Color x, Color y) => !(x == y);
 		public static implicit operator Color(Color32 c) => new Color(c.r / 255f, c.g / 255f, c.b / 255f, c.a / 255f);

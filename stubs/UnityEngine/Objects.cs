@@ -54,8 +54,6 @@ namespace UnityEngine
 			int index = source.components.IndexOf((Component)original);
 			return copy.components[index];
 		}
-		public static Object Instantiate(Object original) =>
-			Instantiate(original, ((original as GameObject) ?? ((Component)original).gameObject).transform.position, ((original as GameObject) ?? ((Component)original).gameObject).transform.rotation);
 
 		public static Object FindObjectOfType(Type type) =>
 			Engine.Objects.Where(g => g.activeInHierarchy).SelectMany(g => g.components).FirstOrDefault(c => c && type.IsInstanceOfType(c));
@@ -69,13 +67,11 @@ namespace UnityEngine
 		public string tag = "Untagged";
 		public int layer;
 
-		public GameObject() : this("New Game Object") { }
-		public GameObject(string name, params Type[] types)
+		public GameObject(string name)
 		{
 			this.name = name;
 			AddComponent(typeof(Transform));
 			Engine.Objects.Add(this);
-			foreach (Type t in types) AddComponent(t);
 		}
 
 		public Transform transform => (Transform)components[0];
@@ -92,18 +88,8 @@ namespace UnityEngine
 			else if (was && !activeInHierarchy) Engine.Deactivate(this);
 		}
 
-		/// <summary>The active object with this name, or null; "A/B" walks down from A.</summary>
-		public static GameObject Find(string name)
-		{
-			if (name.Contains("/"))
-			{
-				string[] parts = name.Split('/');
-				Transform t = Find(parts[0])?.transform;
-				for (int i = 1; t != null && i < parts.Length; i++) t = t.FindChild(parts[i]);
-				return t != null && t.gameObject.activeInHierarchy ? t.gameObject : null;
-			}
-			return Engine.Objects.FirstOrDefault(g => g.name == name && g.activeInHierarchy);
-		}
+		/// <summary>The active object with this name, or null.</summary>
+		public static GameObject Find(string name) => Engine.Objects.FirstOrDefault(g => g.name == name && g.activeInHierarchy);
 
 		public static GameObject[] FindGameObjectsWithTag(string tag) =>
 			Engine.Objects.Where(g => g.tag == tag && g.activeInHierarchy).ToArray();
@@ -171,7 +157,6 @@ namespace UnityEngine
 
 		public void Invoke(string methodName, float time) =>
 			routines.Add(new Engine.Routine { method = methodName, resumeAt = Time.time + time });
-		public void CancelInvoke() => routines.RemoveAll(r => r.method != null);
 
 		public Coroutine StartCoroutine(IEnumerator routine)
 		{

@@ -63,7 +63,6 @@ namespace UnityEngine
 		public Vector3[] positions = new Vector3[2];
 		public float startWidth = 1f, endWidth = 1f;
 		public void SetPosition(int index, Vector3 position) => positions[index] = position;
-		public void SetVertexCount(int count) => Array.Resize(ref positions, count);
 		public void SetWidth(float start, float end) { startWidth = start; endWidth = end; }
 	}
 
@@ -77,17 +76,15 @@ namespace UnityEngine
 
 	public class Texture2D : Texture
 	{
-		Color[] pixels, uploaded;
+		readonly Color[] pixels;
 		public Texture2D(int width, int height)
 		{
 			this.width = width; this.height = height;
 			pixels = new Color[width * height];
-			uploaded = new Color[width * height];
 		}
 		public void SetPixel(int x, int y, Color c) => pixels[y * width + x] = c;
-		public Color GetPixel(int x, int y) => uploaded[y * width + x];
-		/// <summary>Uploads the pixels set since the last call; until then GetPixel reads the old ones.</summary>
-		public void Apply() => uploaded = (Color[])pixels.Clone();
+		/// <summary>Unity uploads the pixels to the graphics card here; there is none to upload to.</summary>
+		public void Apply() { }
 	}
 
 	public class TextMesh : Component

@@ -1,12 +1,11 @@
 // Stand-in for Unity's Transform: position, rotation and scale relative to a parent, with the
 // world values derived from the chain of parents.
-using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 
 namespace UnityEngine
 {
-	public class Transform : Component, IEnumerable
+	public class Transform : Component
 	{
 		internal readonly List<Transform> children = new List<Transform>();
 		Transform parentTransform;
@@ -16,8 +15,6 @@ namespace UnityEngine
 
 		public Transform parent { get => parentTransform; set => SetParent(value, true); }
 		public Transform root => parentTransform == null ? this : parentTransform.root;
-		public int childCount => children.Count;
-		public Transform GetChild(int i) => children[i];
 
 		public Vector3 position
 		{
@@ -31,8 +28,7 @@ namespace UnityEngine
 			set => localRotation = parentTransform == null ? value.Normalized() : (Inverse(parentTransform.rotation) * value).Normalized();
 		}
 
-		public Vector3 eulerAngles { get => rotation.eulerAngles; set => rotation = Quaternion.Euler(value); }
-		public Vector3 localEulerAngles { get => localRotation.eulerAngles; set => localRotation = Quaternion.Euler(value); }
+		public Vector3 eulerAngles { get => rotation.eulerAngles; set => rotation = Quaternion.Euler(value.x, value.y, value.z); }
 		public Vector3 forward => rotation * Vector3.forward;
 		public Vector3 up => rotation * Vector3.up;
 		public Vector3 right => rotation * Vector3.right;
@@ -82,8 +78,5 @@ namespace UnityEngine
 
 		/// <summary>The direct child with this name, or null.</summary>
 		public Transform FindChild(string name) => children.FirstOrDefault(c => c.name == name);
-		public Transform Find(string name) => FindChild(name);
-
-		public IEnumerator GetEnumerator() => children.ToList().GetEnumerator();
 	}
 }
