@@ -47,6 +47,8 @@ public static class Program
 					while (m > 2 && GameObject.Find(string.Join(" ", w, 1, m - 1)) == null) m--;
 					GameObject target = GameObject.Find(string.Join(" ", w, 1, m - 1));
 					if (target == null) { Engine.Out.WriteLine($"No active object named '{w[1]}'"); break; }
+					// Unity UI calls a button's callbacks only while it is interactable.
+					if (target.GetComponent<UnityEngine.UI.Button>() is UnityEngine.UI.Button b && !b.interactable) { Engine.Out.WriteLine($"'{target.name}' is not interactable"); break; }
 					Engine.Frame(() => Engine.Send(target, w[m], w.Length > m + 1 ? Value(string.Join(" ", w.Skip(m + 1))) : null, true));
 					break;
 				case "key": Input.PressKey(w[1]); Engine.Frame(); break;
