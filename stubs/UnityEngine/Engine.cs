@@ -17,7 +17,7 @@ namespace UnityEngine
 		internal static readonly List<GameObject> Objects = new List<GameObject>();
 		internal static bool Running;
 		/// <summary>Every object of the scene, active or not.</summary>
-		public static System.Collections.Generic.IEnumerable<GameObject> AllObjects => Objects.ToList();
+		public static IEnumerable<GameObject> AllObjects => Objects.ToList();
 		static string pendingLoad;
 
 		/// <summary>Builds the named scene's objects; false when there is no such scene. Set by the host.</summary>

@@ -1,8 +1,9 @@
 // Stand-in for Unity's legacy networking in one process: this peer and one other connected peer.
 // Network.Instantiate makes this peer's copy and the other peer's copy of an object; an RPC reaches
 // the copies of the same view that the mode names (only methods marked [RPC] take it, disabled
-// scripts too), and buffered calls reach copies made later. The other peer's copies live in that
-// peer's world: they do not touch this peer's objects. No game server is run.
+// scripts too). No peer joins later, so a buffered call goes where the unbuffered one goes. The
+// other peer's copies live in that peer's world: they do not touch this peer's objects. No game
+// server is run.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -24,7 +25,6 @@ namespace UnityEngine
 		public void RPC(string name, RPCMode mode, params object[] args)
 		{
 			bool others = mode == RPCMode.Others || mode == RPCMode.OthersBuffered;
-			if (mode == RPCMode.OthersBuffered || mode == RPCMode.AllBuffered) Network.buffered.Add((viewID, this, name, args, others));
 			foreach (NetworkView view in Network.Views(viewID))
 				if (!others || Network.Theirs(view.gameObject) != Network.Theirs(gameObject)) Network.Deliver(view, name, args);
 		}
@@ -34,12 +34,11 @@ namespace UnityEngine
 	{
 		public static bool isServer = true;
 		static int lastViewID;
-		internal static readonly List<(int id, NetworkView sender, string name, object[] args, bool others)> buffered = new List<(int, NetworkView, string, object[], bool)>();
 
 		/// <summary>The objects held by the other peer.</summary>
 		static readonly HashSet<GameObject> theirs = new HashSet<GameObject>();
 
-		internal static void Reset() { buffered.Clear(); theirs.Clear(); isServer = true; }
+		internal static void Reset() { theirs.Clear(); isServer = true; }
 
 		internal static bool Theirs(GameObject go) => theirs.Contains(go.transform.root.gameObject);
 
@@ -54,7 +53,7 @@ namespace UnityEngine
 			if (!found) Engine.Out.WriteLine($"RPC call failed because the function '{name}' does not exist in any script attached to '{view.name}'");
 		}
 
-		/// <summary>Makes this peer's copy (returned) and the other peer's copy; buffered calls for the view reach the new copies.</summary>
+		/// <summary>Makes this peer's copy (returned) and the other peer's copy.</summary>
 		public static Object Instantiate(Object prefab, Vector3 position, Quaternion rotation, int group)
 		{
 			int id = ++lastViewID + 1000;
@@ -71,8 +70,6 @@ namespace UnityEngine
 			var copy = (GameObject)Object.Instantiate(source, position, rotation);
 			source.SetActive(active);
 			foreach (NetworkView v in copy.GetComponents<NetworkView>()) { v.viewID = id; v.isMine = mine; }
-			foreach (var call in buffered.Where(b => b.id == id).ToList())
-				foreach (NetworkView v in copy.GetComponents<NetworkView>()) Deliver(v, call.name, call.args);
 			copy.SetActive(active);
 			return copy;
 		}

@@ -131,7 +131,6 @@ namespace UnityEngine
 		public T GetComponent<T>() => gameObject.GetComponent<T>();
 		public Component GetComponent(string type) => gameObject.GetComponent(type);
 		public T[] GetComponents<T>() => gameObject.GetComponents<T>();
-		public void SendMessage(string methodName, object value = null) => gameObject.SendMessage(methodName, value);
 	}
 
 	public class Behaviour : Component
