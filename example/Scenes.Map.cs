@@ -110,7 +110,7 @@ public static partial class Scenes
 			int id = n;
 			kite.Add<Mov_volantin>(m =>
 			{
-				m.id = id; m.quieto = true;
+				m.id = id; m.quieto = true; m.maxhp = 100;
 				m.P1_cam = camera; m.P1_fin = tail; m.P1_pos = marker;
 				m.ElegirVolantin = kitePicker; m.WaitVolantin = waiting; m.Comi_Perdida = lost;
 				// Per frame: pulling in brings the kite 0.1 closer, letting out sinks it 0.05.

@@ -119,7 +119,8 @@ public class CombatTests
 		game.Do("wait 0.5");
 		Assert.Equal(("25", "600 S.", "Battles won: 0", "HP : 100"),
 			(Text("cortados Cantidad"), Text("Tiempo Cantidad"), Text("Superior Cortados Palabra"), Text("HP Palabra")));
-		Kite(1).hp = 50;
+		Kite(1).maxhp = 200;
+		Kite(1).hp = 100;
 		game.Do("wait 0.05", "gui");
 		Assert.Equal(("HP : 50", 0.5f), (Text("HP Palabra"), Game.Get<UISlider>("HP Barra").value));
 		Assert.Contains("Label \"Puntaje: 0\" at (5, 40, 100x50) skin Puntos\n", game.Printed.Replace("\r", ""));
@@ -148,6 +149,7 @@ public class CombatTests
 	[InlineData(1, 0, 1, 1, 100, 0)]
 	[InlineData(3, 0, 1, 0, 97, 92)]     // 1/1 both pulling: hp traded
 	[InlineData(0, 1, 0, -1, 100, 0)]    // a kite pressing neither button is cut outright
+	[InlineData(0, -1, 0, -1, 0, 0)]     // both pressing neither: both are cut, neither healed by the other's reward
 	public void ComisionDecidesByStringTypesAndPulling(int hilo1, int state1, int hilo2, int state2, int hp1, int hp2)
 	{
 		using Game game = Map();
@@ -211,12 +213,14 @@ public class CombatTests
 		Assert.Equal(!ended, GameObject.Find("Elegir Volantin") != null);
 	}
 
-	[Fact]
-	public void ACutRivalFallsThenIsLaunchedAgain()
+	[Theory]
+	[InlineData("1.5")]
+	[InlineData("0.5")]    // cut while still being launched
+	public void ACutRivalFallsThenIsLaunchedAgain(string flying)
 	{
 		using Game game = Round();
 		Mov_volantin rival = Kite(2);
-		game.Do("wait 1.5");
+		game.Do("wait " + flying);
 		rival.hp = 0;
 		game.Do("wait 1");
 		Vector3 falling = rival.transform.position;

@@ -36,7 +36,8 @@ public class AnimatedGifDrawer : MonoBehaviour
 
 			Bitmap frame = new Bitmap(gifImage.Width, gifImage.Height);
 
-			System.Drawing.Graphics.FromImage(frame).DrawImage(gifImage, Point.Empty);
+			using (System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(frame))
+				graphics.DrawImage(gifImage, Point.Empty);
 
 			Texture2D frameTexture = new Texture2D(frame.Width,frame.Height);
 
@@ -46,17 +47,20 @@ public class AnimatedGifDrawer : MonoBehaviour
 				{
 					System.Drawing.Color sourceColor=frame.GetPixel(x,y);
 
-					//convert each Texture to Unity Color and draw it in each position
+					//convert each Texture to Unity Color and draw it in each position; the bitmap's rows
+					//run from the top, the texture's from the bottom
 
-					frameTexture.SetPixel(frame.Width-1-x,y,new UnityEngine.Color32(sourceColor.R, sourceColor.G, sourceColor.B,sourceColor.A));
+					frameTexture.SetPixel(x,frame.Height-1-y,new UnityEngine.Color32(sourceColor.R, sourceColor.G, sourceColor.B,sourceColor.A));
 				}
 			}
 
 			// Apply uploads the pixels set above; without it the texture stays blank.
 			frameTexture.Apply();
+			frame.Dispose();
 
 			gifFrames.Add(frameTexture);
 		}
+		gifImage.Dispose();
  }
 
  /// <summary>

@@ -479,13 +479,14 @@ public class Artificial_inteligence : MonoBehaviour {
 			// needs 400 frames with tiempo_bool set, and "tiempo > 5" needs 250, whatever the
 			// frame rate.
 			if(tiempo_bool){tiempo = tiempo + 0.02f;}
-			// While AmuyLejos holds, the timer is reset each frame and tiempo_bool is forced on.
-			if(AmuyLejos){tiempo_bool = true; tiempo = 0;}
+			// While AmuyLejos holds, tiempo_bool is forced on, so the timer runs from the moment
+			// AmuyLejos was set until the recovery below fires.
+			if(AmuyLejos){tiempo_bool = true;}
 			
 			// Unity reports eulerAngles in the 0 to 360 range, so headings near -90 are matched as
-			// 269 to 271. Each window pairs a pitch band with a yaw/roll band to recognise one of
-			// eight kite headings.
-			if(dron_V.transform.eulerAngles.x > 89 && dron_V.transform.eulerAngles.x < 95 && dron_V.transform.eulerAngles.y > -1 && dron_V.transform.eulerAngles.y < 1 && dron_V.transform.eulerAngles.z > -1 && dron_V.transform.eulerAngles.z < 1 && !arriba)
+			// 269 to 271, and those near 0 as above 359 or below 1. Each window pairs a pitch band
+			// with a yaw/roll band to recognise one of eight kite headings.
+			if(dron_V.transform.eulerAngles.x > 89 && dron_V.transform.eulerAngles.x < 95 && (dron_V.transform.eulerAngles.y > 359 || dron_V.transform.eulerAngles.y < 1) && (dron_V.transform.eulerAngles.z > 359 || dron_V.transform.eulerAngles.z < 1) && !arriba)
 			{
 				arriba = true;
 				arriba_derecha = false;
@@ -650,6 +651,7 @@ public class Artificial_inteligence : MonoBehaviour {
 							personaje.BtnElevando=true;
 							personaje.BtnAlargando=false;
 							AmuyLejos = true;
+							tiempo = 0;
 						}
 						
 					}

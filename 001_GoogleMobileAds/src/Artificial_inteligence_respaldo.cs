@@ -1297,7 +1297,7 @@ public class Artificial_inteligence_respaldo : MonoBehaviour
         // accepted only while its own flag is still false. So when the same pose holds on the next
         // call, that branch is skipped and the final else clears every flag. In practice a flag is
         // true only on the call that first matches it.
-        if (P2_v.transform.eulerAngles.x > 89 && P2_v.transform.eulerAngles.x < 95 && P2_v.transform.eulerAngles.y > 179 && P2_v.transform.eulerAngles.y < 181 && P2_v.transform.eulerAngles.z > -1 && P2_v.transform.eulerAngles.z < 1 && !arriba)
+        if (P2_v.transform.eulerAngles.x > 89 && P2_v.transform.eulerAngles.x < 95 && P2_v.transform.eulerAngles.y > 179 && P2_v.transform.eulerAngles.y < 181 && (P2_v.transform.eulerAngles.z > 359 || P2_v.transform.eulerAngles.z < 1) && !arriba)
         {
             arriba = true;
             arriba_derecha = false;
@@ -1319,7 +1319,7 @@ public class Artificial_inteligence_respaldo : MonoBehaviour
             izquierda = false;
             izquierda_arriba = false;
         }
-        else if (P2_v.transform.eulerAngles.x > -1 && P2_v.transform.eulerAngles.x < 5 && P2_v.transform.eulerAngles.y > 269 && P2_v.transform.eulerAngles.y < 271 && P2_v.transform.eulerAngles.z > 89 && P2_v.transform.eulerAngles.z < 91 && !derecha)
+        else if ((P2_v.transform.eulerAngles.x > 359 || P2_v.transform.eulerAngles.x < 5) && P2_v.transform.eulerAngles.y > 269 && P2_v.transform.eulerAngles.y < 271 && P2_v.transform.eulerAngles.z > 89 && P2_v.transform.eulerAngles.z < 91 && !derecha)
         {//0,270,90
             derecha = true;
             arriba = false;
@@ -1341,7 +1341,7 @@ public class Artificial_inteligence_respaldo : MonoBehaviour
             izquierda = false;
             izquierda_arriba = false;
         }
-        else if (P2_v.transform.eulerAngles.x > 269 && P2_v.transform.eulerAngles.x < 275 && P2_v.transform.eulerAngles.y > -1 && P2_v.transform.eulerAngles.y < 1 && P2_v.transform.eulerAngles.z > -1 && P2_v.transform.eulerAngles.z < 1 && !abajo)
+        else if (P2_v.transform.eulerAngles.x > 269 && P2_v.transform.eulerAngles.x < 275 && (P2_v.transform.eulerAngles.y > 359 || P2_v.transform.eulerAngles.y < 1) && (P2_v.transform.eulerAngles.z > 359 || P2_v.transform.eulerAngles.z < 1) && !abajo)
         {
             abajo = true;
             arriba = false;
@@ -1363,7 +1363,7 @@ public class Artificial_inteligence_respaldo : MonoBehaviour
             izquierda = false;
             izquierda_arriba = false;
         }
-        else if (P2_v.transform.eulerAngles.x > -1 && P2_v.transform.eulerAngles.x < 5 && P2_v.transform.eulerAngles.y > 89 && P2_v.transform.eulerAngles.y < 91 && P2_v.transform.eulerAngles.z > 269 && P2_v.transform.eulerAngles.z < 271 && !izquierda)
+        else if ((P2_v.transform.eulerAngles.x > 359 || P2_v.transform.eulerAngles.x < 5) && P2_v.transform.eulerAngles.y > 89 && P2_v.transform.eulerAngles.y < 91 && P2_v.transform.eulerAngles.z > 269 && P2_v.transform.eulerAngles.z < 271 && !izquierda)
         {//0,90,270
             izquierda = true;
             arriba = false;
@@ -1502,6 +1502,7 @@ public class Artificial_inteligence_respaldo : MonoBehaviour
                         Jugador_script.BtnElevando = true;
                         Jugador_script.BtnAlargando = false;
                         AmuyLejos = true;
+                        tiempo = 0;
                     }
                     else
                     {

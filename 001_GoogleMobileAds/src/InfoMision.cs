@@ -79,10 +79,9 @@ public class InfoMision : MonoBehaviour {
 				GameObject p1 = GameObject.Find ("P1_volantin");
 				Mov_volantin mov_volantin = p1.GetComponent<Mov_volantin> ();
 
-				// This maps health into the slider's 0..1 range by multiplying maxhp by hp and
-				// dividing by 100 twice. For example, maxhp 100 and hp 50 give 5000, then 50, then
-				// 0.5.
-				float aux = (mov_volantin.maxhp * mov_volantin.hp) / 100;
+				// This maps health into the slider's 0..1 range as a whole percentage of maxhp,
+				// divided by 100. For example, maxhp 200 and hp 100 give 50, then 0.5.
+				float aux = (mov_volantin.hp * 100) / mov_volantin.maxhp;
 				aux = aux / 100;
 
 				barraHp.value = aux;

@@ -47,9 +47,14 @@ public class Languaje : MonoBehaviour {
 
 	private void ChangeLan(){
 		
-		// English has no branch here, so choosing it after another language keeps the Spanish or
-		// Portuguese text.
-		if (PlayerPrefs.GetInt ("Languaje") == 1) {
+		if (PlayerPrefs.GetInt ("Languaje") == 0) {
+			PlayGame.text = "Play";
+			ExitGame.text = "Exit";
+			AD_Download.text = "Download Now";
+			HighScore.text = "High Score";
+			Loading.text = "Loading...";
+
+		} else if (PlayerPrefs.GetInt ("Languaje") == 1) {
 			PlayGame.text = "Jugar";
 			ExitGame.text = "Salir";
 			AD_Download.text = "Descargar Ahora";

@@ -585,23 +585,29 @@ public class LineLineIntersection : MonoBehaviour
             {
 
                 // A kite pressing both buttons or neither is cut outright and its opponent is
-                // rewarded. If both kites qualify, both get hp 0 and both opponents are rewarded.
-                if (m1.BtnAlargando == false && m1.BtnElevando == false || m1.BtnAlargando == true && m1.BtnElevando == true)
+                // rewarded. If both kites qualify, both opponents are rewarded and then both get
+                // hp 0, so m2's reward can't heal m1 back.
+                bool sinMando1 = m1.BtnAlargando == false && m1.BtnElevando == false || m1.BtnAlargando == true && m1.BtnElevando == true;
+                if (sinMando1)
                 {
-                    m1.hp = 0;
                     efecto(m2.id);
                 }
                 if (m2.BtnAlargando == false && m2.BtnElevando == false || m2.BtnAlargando == true && m2.BtnElevando == true)
                 {
-                    m2.hp = 0;
                     efecto(m1.id);
+                    m2.hp = 0;
+                }
+                if (sinMando1)
+                {
+                    m1.hp = 0;
                 }
             }
 
-        // These guards read quieto and cortado again, so they see any changes made by the block
-        // above; the string contest below still runs even if an hp was just zeroed there.
+        // These guards read quieto and cortado again; the hp checks skip the string contest below
+        // once the block above has cut a kite outright, so its reward isn't paid twice and a cut
+        // kite isn't healed.
         if ((m1.quieto == false) && (m2.quieto == false))
-        if ((m1.cortado == false) && (m2.cortado == false))
+        if ((m1.cortado == false) && (m2.cortado == false) && (m1.hp > 0) && (m2.hp > 0))
         {
             GameObject canvas = GameObject.Find("UI Root");
             hilos h = canvas.GetComponent<hilos>();
@@ -614,10 +620,11 @@ public class LineLineIntersection : MonoBehaviour
             int hilo1_vida = h.hilo_hp[m1.hilo];
             int hilo2_vida = h.hilo_hp[m2.hilo];
 
-            // Outcome rule: with equal string types, the kite pulling line (alargando) cuts one
-            // that isn't, and matching states trade hp. With mixed types, both pulling cuts the
-            // type-0 kite's opponent (type 1 is cut), neither pulling cuts the type-0 kite, and
-            // mixed states trade hp.
+            // Outcome rule: a type-0 string ("Alargue") wins while letting out line (alargando),
+            // a type-1 string ("Corte") while pulling in. With equal types, the kite in its
+            // string's winning state cuts the other, and matching states trade hp. With mixed
+            // types, both letting out cuts the type-1 kite, neither letting out cuts the type-0
+            // kite, and mixed states trade hp.
             if (hilo1 == 0 && hilo2 == 0)
             {
                 if (m1.alargando && m2.alargando)

@@ -414,6 +414,8 @@ public class Mov_volantin : MonoBehaviour
 		Cortado_distanciaHilo= this.transform.position.z - Comision_Pos.z;
 		cortado=true;
 		tiempo_bool=true; // Para que espere unos segundos para mostrar la comision...
+		// A cut ends the launch, so the launch branch in Update can't take over the timer.
+		BtnComienzo=false;
 		BtnElevando=false;
 		mostrando=false;
 
