@@ -21,8 +21,6 @@ public class Mision_datos : MonoBehaviour
 	void Update () {
 		GameObject gameObject = GameObject.Find ("UI Root (3D)");
 		
-		DatosVolantines text = gameObject.GetComponent<DatosVolantines>();
-		
 		GameObject gameObject1 = GameObject.Find ("Texture_map");
 		UITexture tex = gameObject1.GetComponent<UITexture> ();
 		
@@ -55,11 +53,11 @@ public class Mision_datos : MonoBehaviour
 		textmoney.text = "$" + PlayerPrefs.GetInt("Money").ToString ();
 		GameObject gameObject3 = GameObject.Find ("UILabel - Hilo tipo");
 		UILabel hilotexto = gameObject3.GetComponent<UILabel>();
-		hilos hilocantidad = gameObject.GetComponent<hilos>();
+		hilos hilo_sc = gameObject.GetComponent<hilos>();
 		string hiloT;
 		// "Hilo" indexes both hilo_tipo and hilo_nombre, so a saved value outside their length
 		// throws here every frame.
-		if (hilocantidad.hilo_tipo[PlayerPrefs.GetInt ("Hilo")] == 0)
+		if (hilo_sc.hilo_tipo[PlayerPrefs.GetInt ("Hilo")] == 0)
 		{
 			hiloT = "Alargue";
 		}
@@ -67,7 +65,7 @@ public class Mision_datos : MonoBehaviour
 		{
 			hiloT = "Corte";
 		}
-		hilotexto.text = hilocantidad.hilo_nombre[PlayerPrefs.GetInt ("Hilo")] + " " + hiloT;
+		hilotexto.text = hilo_sc.hilo_nombre[PlayerPrefs.GetInt ("Hilo")] + " " + hiloT;
 		
 		GameObject gameObject4 = GameObject.Find ("UILabel - volantines tipo");
 		UILabel hp = gameObject4.GetComponent<UILabel>();

@@ -43,8 +43,8 @@ public class Shop_Articulo : MonoBehaviour {
                 hilo_sc = mapa.GetComponent<hilos>();
             }
 
-            GameObject x2 = GameObject.Find("UILabel - nhombre hilo");
-            UILabel x3 = x2.GetComponent<UILabel>();
+            GameObject nombre_hilo = GameObject.Find("UILabel - nhombre hilo");
+            UILabel nombre_hilo_UI = nombre_hilo.GetComponent<UILabel>();
             string tipo = string.Empty;
 
             // Type 0 shows as "Alargue", and any other value shows as "Corte".
@@ -56,7 +56,7 @@ public class Shop_Articulo : MonoBehaviour {
                 tipo = "Corte";
             }
 
-            x3.text = hilo_sc.hilo_nombre[Valor] + " " + tipo;
+            nombre_hilo_UI.text = hilo_sc.hilo_nombre[Valor] + " " + tipo;
 
             GameObject nombre = GameObject.Find("UILabel - nombre data");
             UILabel nombre_UI = nombre.GetComponent<UILabel>();
@@ -104,9 +104,9 @@ public class Shop_Articulo : MonoBehaviour {
                 volantines_sc = mapa.GetComponent<volantines>();
             }
 
-            GameObject x2 = GameObject.Find("UILabel - nhombre hilo");
-            UILabel x3 = x2.GetComponent<UILabel>();
-            x3.text = volantines_sc.Volantin_name[Valor];
+            GameObject nombre_hilo = GameObject.Find("UILabel - nhombre hilo");
+            UILabel nombre_hilo_UI = nombre_hilo.GetComponent<UILabel>();
+            nombre_hilo_UI.text = volantines_sc.Volantin_name[Valor];
 
             GameObject nombre = GameObject.Find("UILabel - nombre data");
             UILabel nombre_UI = nombre.GetComponent<UILabel>();

@@ -12,9 +12,9 @@ public class Shop_comprar : MonoBehaviour {
     // Use this for initialization
     void Start () 
     {
-        GameObject x = GameObject.Find("Mensaje_final");
-        UILabel x2 = x.GetComponent<UILabel>();	
-        x2.text = string.Empty;
+        GameObject MensajeF = GameObject.Find("Mensaje_final");
+        UILabel s_ui = MensajeF.GetComponent<UILabel>();	
+        s_ui.text = string.Empty;
     }
 	
 	

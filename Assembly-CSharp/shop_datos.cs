@@ -26,7 +26,7 @@ public class shop_datos : MonoBehaviour
 			gameObject = GameObject.Find ("UI Root");
 		}
 
-		hilos text = gameObject.GetComponent<hilos>();
+		hilos hilo_sc = gameObject.GetComponent<hilos>();
 
 		GameObject gameObject2 = GameObject.Find ("UILabel - dinero cantidad shop");
 		UILabel textmoney = gameObject2.GetComponent<UILabel>();
@@ -36,7 +36,7 @@ public class shop_datos : MonoBehaviour
 		string hiloT;
 		// Same "Hilo" indexing as the mission screen: a type of 0 is lengthen, anything else is
 		// cut.
-		if (text.hilo_tipo[PlayerPrefs.GetInt ("Hilo")] == 0)
+		if (hilo_sc.hilo_tipo[PlayerPrefs.GetInt ("Hilo")] == 0)
 		{
 			hiloT = "Alargue";
 		}
@@ -44,7 +44,7 @@ public class shop_datos : MonoBehaviour
 		{
 			hiloT = "Corte";
 		}
-		hilotexto.text = text.hilo_nombre[PlayerPrefs.GetInt ("Hilo")] + " " + hiloT;
+		hilotexto.text = hilo_sc.hilo_nombre[PlayerPrefs.GetInt ("Hilo")] + " " + hiloT;
 		
 		GameObject gameObject4 = GameObject.Find ("UILabel - volantines tipo shop");
 		UILabel hp = gameObject4.GetComponent<UILabel>();
