@@ -25,8 +25,6 @@ public class Botones_Ingame : MonoBehaviour
             Fin3.SetActive(true);
 
             GameObject MainGame = GameObject.Find("Logic");
-            GameObject Info_Fondo = GameObject.Find("Info Fondo");
-            GameObject PanelTarget = GameObject.Find("UI Root");
             
             // Launches the rival kites, indices 2 to 10 (nine in total). Index 1 is launched
             // separately by Botton_Volantines once the player has picked a kite.
@@ -46,40 +44,40 @@ public class Botones_Ingame : MonoBehaviour
 
             // Resets the player camera to a 60-degree field of view. The zoom steps narrow the
             // view from there.
-            GameObject ZOOM = GameObject.Find("P1_camera");
-            Camera G = ZOOM.GetComponent<Camera>();
+            GameObject CamP1 = GameObject.Find("P1_camera");
+            Camera camara = CamP1.GetComponent<Camera>();
             // The zoom steps below change Fin3's Camera, not this one.
-            G.fieldOfView = 60;
+            camara.fieldOfView = 60;
         }
 
         #region Zoom
         else if(Accion == "+Zoom")
         {
             Fin3.SetActive(true);
-            Camera G = Fin3.GetComponent<Camera>();
-            G.fieldOfView = 46.2f;
+            Camera camara = Fin3.GetComponent<Camera>();
+            camara.fieldOfView = 46.2f;
             // Advances the button to its next zoom step for the following click.
             Accion = "+Zoomv2";
         }
         else if (Accion == "+Zoomv2")
         {
             Fin3.SetActive(true);
-            Camera G = Fin3.GetComponent<Camera>();
-            G.fieldOfView = 36.2f;
+            Camera camara = Fin3.GetComponent<Camera>();
+            camara.fieldOfView = 36.2f;
             Accion = "+Zoomv3";
         }
         else if (Accion == "+Zoomv3")
         {
             Fin3.SetActive(true);
-            Camera G = Fin3.GetComponent<Camera>();
-            G.fieldOfView = 26.2f;
+            Camera camara = Fin3.GetComponent<Camera>();
+            camara.fieldOfView = 26.2f;
             Accion = "+Zoomv4";
         }
         else if (Accion == "+Zoomv4")
         {
             Fin3.SetActive(true);
-            Camera G = Fin3.GetComponent<Camera>();
-            G.fieldOfView = 16.2f;
+            Camera camara = Fin3.GetComponent<Camera>();
+            camara.fieldOfView = 16.2f;
             // After the narrowest step, the next click turns the zoom off instead of narrowing
             // further.
             Accion = "-Zoom";
@@ -120,7 +118,6 @@ public class Botones_Ingame : MonoBehaviour
         #region Mision 1
         else if (Accion == "Mision1")
         {
-            GameObject PanelTarget = GameObject.Find("UI Root (3D)");
             // Hit points are fixed at 100 for every mission.
             PlayerPrefs.SetInt("MAXHP", 100);
             PlayerPrefs.SetInt("Cortados", 0);
@@ -135,7 +132,6 @@ public class Botones_Ingame : MonoBehaviour
         #region Mision 2
         else if (Accion == "Mision2")
         {
-            GameObject PanelTarget = GameObject.Find("UI Root (3D)");
             PlayerPrefs.SetInt("MAXHP", 100);
             PlayerPrefs.SetInt("Cortados", 0);
             PlayerPrefs.SetInt("Num Mision", 2);
@@ -147,7 +143,6 @@ public class Botones_Ingame : MonoBehaviour
         #region Mision 3
         else if (Accion == "Mision3")
         {
-            GameObject PanelTarget = GameObject.Find("UI Root (3D)");
             PlayerPrefs.SetInt("MAXHP", 100);
             PlayerPrefs.SetInt("Cortados", 0);
             PlayerPrefs.SetInt("Num Mision", 3);
@@ -159,7 +154,6 @@ public class Botones_Ingame : MonoBehaviour
         #region Mision 4
         else if (Accion == "Mision4")
         {
-            GameObject PanelTarget = GameObject.Find("UI Root (3D)");
             PlayerPrefs.SetInt("MAXHP", 100);
             PlayerPrefs.SetInt("Cortados", 0);
             PlayerPrefs.SetInt("Num Mision", 4);
@@ -171,7 +165,6 @@ public class Botones_Ingame : MonoBehaviour
         #region Mision 5
         else if (Accion == "Mision5")
         {
-            GameObject PanelTarget = GameObject.Find("UI Root (3D)");
             PlayerPrefs.SetInt("MAXHP", 100);
             PlayerPrefs.SetInt("Cortados", 0);
             PlayerPrefs.SetInt("Num Mision", 5);
@@ -183,7 +176,6 @@ public class Botones_Ingame : MonoBehaviour
         #region Mision 6
         else if (Accion == "Mision6")
         {
-            GameObject PanelTarget = GameObject.Find("UI Root (3D)");
             PlayerPrefs.SetInt("MAXHP", 100);
             PlayerPrefs.SetInt("Cortados", 0);
             PlayerPrefs.SetInt("Num Mision", 6);
@@ -195,7 +187,6 @@ public class Botones_Ingame : MonoBehaviour
         #region Mision 7
         else if (Accion == "Mision7")
         {
-            GameObject PanelTarget = GameObject.Find("UI Root (3D)");
             PlayerPrefs.SetInt("MAXHP", 100);
             PlayerPrefs.SetInt("Cortados", 0);
             PlayerPrefs.SetInt("Num Mision", 7);
@@ -207,7 +198,6 @@ public class Botones_Ingame : MonoBehaviour
         #region Mision 8
         else if (Accion == "Mision8")
         {
-            GameObject PanelTarget = GameObject.Find("UI Root (3D)");
             PlayerPrefs.SetInt("MAXHP", 100);
             PlayerPrefs.SetInt("Cortados", 0);
             PlayerPrefs.SetInt("Num Mision", 8);
@@ -219,7 +209,6 @@ public class Botones_Ingame : MonoBehaviour
         #region Mision 9
         else if (Accion == "Mision9")
         {
-            GameObject PanelTarget = GameObject.Find("UI Root (3D)");
             PlayerPrefs.SetInt("MAXHP", 100);
             PlayerPrefs.SetInt("Cortados", 0);
             PlayerPrefs.SetInt("Num Mision", 9);
@@ -231,7 +220,6 @@ public class Botones_Ingame : MonoBehaviour
         #region Mision 10
         else if (Accion == "Mision10")
         {
-            GameObject PanelTarget = GameObject.Find("UI Root (3D)");
             PlayerPrefs.SetInt("MAXHP", 100);
             PlayerPrefs.SetInt("Cortados", 0);
             PlayerPrefs.SetInt("Num Mision", 10);
@@ -243,7 +231,6 @@ public class Botones_Ingame : MonoBehaviour
         #region Mision 11
         else if (Accion == "Mision11")
         {
-            GameObject PanelTarget = GameObject.Find("UI Root (3D)");
             PlayerPrefs.SetInt("MAXHP", 100);
             PlayerPrefs.SetInt("Cortados", 0);
             PlayerPrefs.SetInt("Num Mision", 11);
@@ -255,7 +242,6 @@ public class Botones_Ingame : MonoBehaviour
         #region Mision 12
         else if (Accion == "Mision12")
         {
-            GameObject PanelTarget = GameObject.Find("UI Root (3D)");
             PlayerPrefs.SetInt("MAXHP", 100);
             PlayerPrefs.SetInt("Cortados", 0);
             PlayerPrefs.SetInt("Num Mision", 12);
@@ -267,7 +253,6 @@ public class Botones_Ingame : MonoBehaviour
         #region Mision 13
         else if (Accion == "Mision13")
         {
-            GameObject PanelTarget = GameObject.Find("UI Root (3D)");
             PlayerPrefs.SetInt("MAXHP", 100);
             PlayerPrefs.SetInt("Cortados", 0);
             PlayerPrefs.SetInt("Num Mision", 13);
@@ -279,7 +264,6 @@ public class Botones_Ingame : MonoBehaviour
         #region Mision 14
         else if (Accion == "Mision14")
         {
-            GameObject PanelTarget = GameObject.Find("UI Root (3D)");
             PlayerPrefs.SetInt("MAXHP", 100);
             PlayerPrefs.SetInt("Cortados", 0);
             PlayerPrefs.SetInt("Num Mision", 14);
@@ -291,7 +275,6 @@ public class Botones_Ingame : MonoBehaviour
         #region Mision 15
         else if (Accion == "Mision15")
         {
-            GameObject PanelTarget = GameObject.Find("UI Root (3D)");
             PlayerPrefs.SetInt("MAXHP", 100);
             PlayerPrefs.SetInt("Cortados", 0);
             PlayerPrefs.SetInt("Num Mision", 15);
@@ -303,7 +286,6 @@ public class Botones_Ingame : MonoBehaviour
         #region Mision 16
         else if (Accion == "Mision16")
         {
-            GameObject PanelTarget = GameObject.Find("UI Root (3D)");
             PlayerPrefs.SetInt("MAXHP", 100);
             PlayerPrefs.SetInt("Cortados", 0);
             PlayerPrefs.SetInt("Num Mision", 16);
@@ -315,7 +297,6 @@ public class Botones_Ingame : MonoBehaviour
         #region Mision 17
         else if (Accion == "Mision17")
         {
-            GameObject PanelTarget = GameObject.Find("UI Root (3D)");
             PlayerPrefs.SetInt("MAXHP", 100);
             PlayerPrefs.SetInt("Cortados", 0);
             PlayerPrefs.SetInt("Num Mision", 17);
@@ -327,7 +308,6 @@ public class Botones_Ingame : MonoBehaviour
         #region Mision 18
         else if (Accion == "Mision18")
         {
-            GameObject PanelTarget = GameObject.Find("UI Root (3D)");
             PlayerPrefs.SetInt("MAXHP", 100);
             PlayerPrefs.SetInt("Cortados", 0);
             PlayerPrefs.SetInt("Num Mision", 18);

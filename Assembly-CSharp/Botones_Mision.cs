@@ -24,8 +24,8 @@ public class Botones_Mision : MonoBehaviour
             {
                 // Unlocking only restyles the button's sprite: the "Button" sprite tinted green.
                 // The button's scripts stay enabled.
-                GameObject Mision_1 = GameObject.Find("UISlicedSprite1");
-                UISprite Mostrar = Mision_1.GetComponent<UISprite>();
+                GameObject Sprite_Mision = GameObject.Find("UISlicedSprite1");
+                UISprite Mostrar = Sprite_Mision.GetComponent<UISprite>();
                 // The sprite name must exist in the atlas used by that UISprite.
                 Mostrar.spriteName = "Button";
                 Mostrar.color = Color.green;
@@ -46,8 +46,8 @@ public class Botones_Mision : MonoBehaviour
             #region Mision 2
             if (PlayerPrefs.GetInt("Total_Mission") >= 2)
             {
-                GameObject Mision_1 = GameObject.Find("UISlicedSprite2");
-                UISprite Mostrar = Mision_1.GetComponent<UISprite>();
+                GameObject Sprite_Mision = GameObject.Find("UISlicedSprite2");
+                UISprite Mostrar = Sprite_Mision.GetComponent<UISprite>();
                 Mostrar.spriteName = "Button";
                 Mostrar.color = Color.green;
             }
@@ -63,8 +63,8 @@ public class Botones_Mision : MonoBehaviour
             #region Mision 3
             if (PlayerPrefs.GetInt("Total_Mission") >= 3)
             {
-                GameObject Mision_1 = GameObject.Find("UISlicedSprite3");
-                UISprite Mostrar = Mision_1.GetComponent<UISprite>();
+                GameObject Sprite_Mision = GameObject.Find("UISlicedSprite3");
+                UISprite Mostrar = Sprite_Mision.GetComponent<UISprite>();
                 Mostrar.spriteName = "Button";
                 Mostrar.color = Color.green;
             }
@@ -80,8 +80,8 @@ public class Botones_Mision : MonoBehaviour
             #region Mision 4
             if (PlayerPrefs.GetInt("Total_Mission") >= 4)
             {
-                GameObject Mision_1 = GameObject.Find("UISlicedSprite4");
-                UISprite Mostrar = Mision_1.GetComponent<UISprite>();
+                GameObject Sprite_Mision = GameObject.Find("UISlicedSprite4");
+                UISprite Mostrar = Sprite_Mision.GetComponent<UISprite>();
                 Mostrar.spriteName = "Button";
                 Mostrar.color = Color.green;
             }
@@ -97,8 +97,8 @@ public class Botones_Mision : MonoBehaviour
             #region Mision 5
             if (PlayerPrefs.GetInt("Total_Mission") >= 5)
             {
-                GameObject Mision_1 = GameObject.Find("UISlicedSprite5");
-                UISprite Mostrar = Mision_1.GetComponent<UISprite>();
+                GameObject Sprite_Mision = GameObject.Find("UISlicedSprite5");
+                UISprite Mostrar = Sprite_Mision.GetComponent<UISprite>();
                 Mostrar.spriteName = "Button";
                 Mostrar.color = Color.green;
             }
@@ -121,8 +121,8 @@ public class Botones_Mision : MonoBehaviour
             // Mission 6 needs a Total_Mission of at least 6, and so on.
             if (PlayerPrefs.GetInt("Total_Mission") >= 6)
             {
-                GameObject Mision_1 = GameObject.Find("UISlicedSprite6");
-                UISprite Mostrar = Mision_1.GetComponent<UISprite>();
+                GameObject Sprite_Mision = GameObject.Find("UISlicedSprite6");
+                UISprite Mostrar = Sprite_Mision.GetComponent<UISprite>();
                 Mostrar.spriteName = "Button";
                 Mostrar.color = Color.green;
             }
@@ -138,8 +138,8 @@ public class Botones_Mision : MonoBehaviour
             #region Mision 7
             if (PlayerPrefs.GetInt("Total_Mission") >= 7)
             {
-                GameObject Mision_1 = GameObject.Find("UISlicedSprite7");
-                UISprite Mostrar = Mision_1.GetComponent<UISprite>();
+                GameObject Sprite_Mision = GameObject.Find("UISlicedSprite7");
+                UISprite Mostrar = Sprite_Mision.GetComponent<UISprite>();
                 Mostrar.spriteName = "Button";
                 Mostrar.color = Color.green;
             }
@@ -155,8 +155,8 @@ public class Botones_Mision : MonoBehaviour
             #region Mision 8
             if (PlayerPrefs.GetInt("Total_Mission") >= 8)
             {
-                GameObject Mision_1 = GameObject.Find("UISlicedSprite8");
-                UISprite Mostrar = Mision_1.GetComponent<UISprite>();
+                GameObject Sprite_Mision = GameObject.Find("UISlicedSprite8");
+                UISprite Mostrar = Sprite_Mision.GetComponent<UISprite>();
                 Mostrar.spriteName = "Button";
                 Mostrar.color = Color.green;
             }
@@ -172,8 +172,8 @@ public class Botones_Mision : MonoBehaviour
             #region Mision 9
             if (PlayerPrefs.GetInt("Total_Mission") >= 9)
             {
-                GameObject Mision_1 = GameObject.Find("UISlicedSprite9");
-                UISprite Mostrar = Mision_1.GetComponent<UISprite>();
+                GameObject Sprite_Mision = GameObject.Find("UISlicedSprite9");
+                UISprite Mostrar = Sprite_Mision.GetComponent<UISprite>();
                 Mostrar.spriteName = "Button";
                 Mostrar.color = Color.green;
             }
@@ -189,8 +189,8 @@ public class Botones_Mision : MonoBehaviour
             #region Mision 10
             if (PlayerPrefs.GetInt("Total_Mission") >= 10)
             {
-                GameObject Mision_1 = GameObject.Find("UISlicedSprite10");
-                UISprite Mostrar = Mision_1.GetComponent<UISprite>();
+                GameObject Sprite_Mision = GameObject.Find("UISlicedSprite10");
+                UISprite Mostrar = Sprite_Mision.GetComponent<UISprite>();
                 Mostrar.spriteName = "Button";
                 Mostrar.color = Color.green;
             }
@@ -211,8 +211,8 @@ public class Botones_Mision : MonoBehaviour
             #region Mision 11
             if (PlayerPrefs.GetInt("Total_Mission") >= 11)
             {
-                GameObject Mision_1 = GameObject.Find("UISlicedSprite11");
-                UISprite Mostrar = Mision_1.GetComponent<UISprite>();
+                GameObject Sprite_Mision = GameObject.Find("UISlicedSprite11");
+                UISprite Mostrar = Sprite_Mision.GetComponent<UISprite>();
                 Mostrar.spriteName = "Button";
                 Mostrar.color = Color.green;
             }
@@ -228,8 +228,8 @@ public class Botones_Mision : MonoBehaviour
             #region Mision 12
             if (PlayerPrefs.GetInt("Total_Mission") >= 12)
             {
-                GameObject Mision_1 = GameObject.Find("UISlicedSprite12");
-                UISprite Mostrar = Mision_1.GetComponent<UISprite>();
+                GameObject Sprite_Mision = GameObject.Find("UISlicedSprite12");
+                UISprite Mostrar = Sprite_Mision.GetComponent<UISprite>();
                 Mostrar.spriteName = "Button";
                 Mostrar.color = Color.green;
             }
@@ -245,8 +245,8 @@ public class Botones_Mision : MonoBehaviour
             #region Mision 13
             if (PlayerPrefs.GetInt("Total_Mission") >= 13)
             {
-                GameObject Mision_1 = GameObject.Find("UISlicedSprite13");
-                UISprite Mostrar = Mision_1.GetComponent<UISprite>();
+                GameObject Sprite_Mision = GameObject.Find("UISlicedSprite13");
+                UISprite Mostrar = Sprite_Mision.GetComponent<UISprite>();
                 Mostrar.spriteName = "Button";
                 Mostrar.color = Color.green;
             }
@@ -262,8 +262,8 @@ public class Botones_Mision : MonoBehaviour
             #region Mision 14
             if (PlayerPrefs.GetInt("Total_Mission") >= 14)
             {
-                GameObject Mision_1 = GameObject.Find("UISlicedSprite14");
-                UISprite Mostrar = Mision_1.GetComponent<UISprite>();
+                GameObject Sprite_Mision = GameObject.Find("UISlicedSprite14");
+                UISprite Mostrar = Sprite_Mision.GetComponent<UISprite>();
                 Mostrar.spriteName = "Button";
                 Mostrar.color = Color.green;
             }
@@ -279,8 +279,8 @@ public class Botones_Mision : MonoBehaviour
             #region Mision 15
             if (PlayerPrefs.GetInt("Total_Mission") >= 15)
             {
-                GameObject Mision_1 = GameObject.Find("UISlicedSprite15");
-                UISprite Mostrar = Mision_1.GetComponent<UISprite>();
+                GameObject Sprite_Mision = GameObject.Find("UISlicedSprite15");
+                UISprite Mostrar = Sprite_Mision.GetComponent<UISprite>();
                 Mostrar.spriteName = "Button";
                 Mostrar.color = Color.green;
             }
@@ -302,8 +302,8 @@ public class Botones_Mision : MonoBehaviour
             // Map 4 holds only three missions, 16 to 18.
             if (PlayerPrefs.GetInt("Total_Mission") >= 16)
             {
-                GameObject Mision_1 = GameObject.Find("UISlicedSprite16");
-                UISprite Mostrar = Mision_1.GetComponent<UISprite>();
+                GameObject Sprite_Mision = GameObject.Find("UISlicedSprite16");
+                UISprite Mostrar = Sprite_Mision.GetComponent<UISprite>();
                 Mostrar.spriteName = "Button";
                 Mostrar.color = Color.green;
             }
@@ -319,8 +319,8 @@ public class Botones_Mision : MonoBehaviour
             #region Mision 17
             if (PlayerPrefs.GetInt("Total_Mission") >= 17)
             {
-                GameObject Mision_1 = GameObject.Find("UISlicedSprite17");
-                UISprite Mostrar = Mision_1.GetComponent<UISprite>();
+                GameObject Sprite_Mision = GameObject.Find("UISlicedSprite17");
+                UISprite Mostrar = Sprite_Mision.GetComponent<UISprite>();
                 Mostrar.spriteName = "Button";
                 Mostrar.color = Color.green;
             }
@@ -336,8 +336,8 @@ public class Botones_Mision : MonoBehaviour
             #region Mision 18
             if (PlayerPrefs.GetInt("Total_Mission") >= 18)
             {
-                GameObject Mision_1 = GameObject.Find("UISlicedSprite18");
-                UISprite Mostrar = Mision_1.GetComponent<UISprite>();
+                GameObject Sprite_Mision = GameObject.Find("UISlicedSprite18");
+                UISprite Mostrar = Sprite_Mision.GetComponent<UISprite>();
                 Mostrar.spriteName = "Button";
                 Mostrar.color = Color.green;
             }

@@ -30,8 +30,8 @@ public class Botton_Volantines : MonoBehaviour
 
         if (Valor != 99)
         {
-            GameObject Invisible = GameObject.Find("P1_volantin");
-            Mov_volantin Volantin = Invisible.GetComponent<Mov_volantin>();
+            GameObject P1 = GameObject.Find("P1_volantin");
+            Mov_volantin Volantin = P1.GetComponent<Mov_volantin>();
             // The choice is saved before the delayed launch so that it is already stored when
             // LoadVolantin runs 0.1 seconds later.
             PlayerPrefs.SetInt("Volantin_Jugando", Valor); 

@@ -56,10 +56,9 @@ public class ElegirVolantin : MonoBehaviour {
 			GameObject BottonVolantin1 = GameObject.Find ("volantin_1c"); 
 
 			UITexture VolantinTexture1 = BottonVolantin1.GetComponent <UITexture>();
-		volantines Vx2 = UIROOT.GetComponent<volantines>();
 			// Volantin_texture must hold at least eight entries, since slots 0 to 7 are indexed
 			// directly.
-			VolantinTexture1.mainTexture = Vx2.Volantin_texture[0];
+			VolantinTexture1.mainTexture = Vx.Volantin_texture[0];
 			VolantinTexture1.color = Color.white;
 			// Valor carries the kite index, 0 here, for the lit button.
 			Botton1.Valor = 0;
@@ -86,9 +85,8 @@ public class ElegirVolantin : MonoBehaviour {
 			GameObject BottonVolantin2 = GameObject.Find ("volantin_2c"); 
 			
 			UITexture VolantinTexture2 = BottonVolantin2.GetComponent <UITexture>();
-			volantines Vx3 = UIROOT.GetComponent<volantines>();
 
-            VolantinTexture2.mainTexture = Vx3.Volantin_texture[1];
+            VolantinTexture2.mainTexture = Vx.Volantin_texture[1];
 			VolantinTexture2.color = Color.white;
 			Botton2.Valor = 1;
 			
@@ -111,9 +109,8 @@ public class ElegirVolantin : MonoBehaviour {
 			GameObject BottonVolantin3 = GameObject.Find ("volantin_3c"); 
 			
 			UITexture VolantinTexture3 = BottonVolantin3.GetComponent <UITexture>();
-			volantines Vx4 = UIROOT.GetComponent<volantines>();
 
-			VolantinTexture3.mainTexture = Vx4.Volantin_texture[2];
+			VolantinTexture3.mainTexture = Vx.Volantin_texture[2];
 			VolantinTexture3.color = Color.white;
 			Botton3.Valor = 2;
 			
@@ -136,9 +133,8 @@ public class ElegirVolantin : MonoBehaviour {
 			GameObject BottonVolantin4 = GameObject.Find ("volantin_4c"); 
 			
 			UITexture VolantinTexture4 = BottonVolantin4.GetComponent <UITexture>();
-			volantines Vx5 = UIROOT.GetComponent<volantines>();
 
-			VolantinTexture4.mainTexture = Vx5.Volantin_texture[3];
+			VolantinTexture4.mainTexture = Vx.Volantin_texture[3];
 			VolantinTexture4.color = Color.white;
 			Botton4.Valor = 3;
 			
@@ -161,9 +157,8 @@ public class ElegirVolantin : MonoBehaviour {
 			GameObject BottonVolantin5 = GameObject.Find ("volantin_5c"); 
 			
 			UITexture VolantinTexture5 = BottonVolantin5.GetComponent <UITexture>();
-			volantines Vx6 = UIROOT.GetComponent<volantines>();
 
-			VolantinTexture5.mainTexture = Vx6.Volantin_texture[4];
+			VolantinTexture5.mainTexture = Vx.Volantin_texture[4];
 			VolantinTexture5.color = Color.white;
 			Botton5.Valor = 4;
 			
@@ -186,9 +181,8 @@ public class ElegirVolantin : MonoBehaviour {
 			GameObject BottonVolantin6 = GameObject.Find ("volantin_6c"); 
 			
 			UITexture VolantinTexture6 = BottonVolantin6.GetComponent <UITexture>();
-			volantines Vx7 = UIROOT.GetComponent<volantines>();
 
-			VolantinTexture6.mainTexture = Vx7.Volantin_texture[5];
+			VolantinTexture6.mainTexture = Vx.Volantin_texture[5];
 			VolantinTexture6.color = Color.white;
 			Botton6.Valor = 5;
 			
@@ -211,9 +205,8 @@ public class ElegirVolantin : MonoBehaviour {
 			GameObject BottonVolantin7 = GameObject.Find ("volantin_7c"); 
 			
 			UITexture VolantinTexture7 = BottonVolantin7.GetComponent <UITexture>();
-			volantines Vx8 = UIROOT.GetComponent<volantines>();
 
-			VolantinTexture7.mainTexture = Vx8.Volantin_texture[6];
+			VolantinTexture7.mainTexture = Vx.Volantin_texture[6];
 			VolantinTexture7.color = Color.white;
 			Botton7.Valor = 6;
 			
@@ -236,11 +229,10 @@ public class ElegirVolantin : MonoBehaviour {
 			GameObject BottonVolantin8 = GameObject.Find ("volantin_8c"); 
 			
 			UITexture VolantinTexture8 = BottonVolantin8.GetComponent <UITexture>();
-			volantines Vx9 = UIROOT.GetComponent<volantines>();
 
 			// This is the last slot, index 7. Adding a kite means adding another key, object name,
 			// texture slot and Botton field that follow the same pattern.
-			VolantinTexture8.mainTexture = Vx9.Volantin_texture[7];
+			VolantinTexture8.mainTexture = Vx.Volantin_texture[7];
 			VolantinTexture8.color = Color.white;
 			Botton8.Valor = 7;
 			
