@@ -177,10 +177,10 @@ public class Artificial_inteligence : MonoBehaviour {
 		Mov_volantin hilo_P1= P1_v.GetComponent<Mov_volantin>();
 		Mov_volantin hilo_P2 = P2_v.GetComponent<Mov_volantin>();
 		GameObject menu = GameObject.Find ("UI Root");
-		hilos hilo_tipo = menu.GetComponent<hilos>();
+		hilos hilo_sc = menu.GetComponent<hilos>();
 		// The player's line type is looked up by its hilo index in the table on "UI Root"; the
 		// index must lie within that table.
-		int hilo_tipo_p1 = hilo_tipo.hilo_tipo[hilo_P1.hilo];
+		int hilo_tipo_p1 = hilo_sc.hilo_tipo[hilo_P1.hilo];
 		string posicion = string.Empty;
 		// posicion stays empty when both handlers share the same x. Every "izquierda" test then
 		// fails, and the else paths are taken.

@@ -66,44 +66,44 @@ public class logic : MonoBehaviour {
 
 		/*HACE QUE SE GUARDE EL ORIGEN DE LA POSICION EN EL SCRIPT DE MOVIMIENTO DE CADA VOLANTIN*/
 		GameObject m1 = GameObject.Find("P1_volantin");
-		Mov_volantin m7 = m1.GetComponent<Mov_volantin>();
-		m7.Original_pos = m1.transform.position;
+		Mov_volantin mov1 = m1.GetComponent<Mov_volantin>();
+		mov1.Original_pos = m1.transform.position;
 		
 		GameObject m2 = GameObject.Find("P2_volantin");
-		Mov_volantin m17 = m2.GetComponent<Mov_volantin>();
-		m17.Original_pos = m2.transform.position;
+		Mov_volantin mov2 = m2.GetComponent<Mov_volantin>();
+		mov2.Original_pos = m2.transform.position;
 		
 		GameObject m3 = GameObject.Find("P3_volantin");
-		Mov_volantin m27 = m3.GetComponent<Mov_volantin>();
-		m27.Original_pos = m3.transform.position;
+		Mov_volantin mov3 = m3.GetComponent<Mov_volantin>();
+		mov3.Original_pos = m3.transform.position;
 		
 		GameObject m4 = GameObject.Find("P4_volantin");
-		Mov_volantin m37 = m4.GetComponent<Mov_volantin>();
-		m37.Original_pos = m4.transform.position;
+		Mov_volantin mov4 = m4.GetComponent<Mov_volantin>();
+		mov4.Original_pos = m4.transform.position;
 		
 		GameObject m5 = GameObject.Find("P5_volantin");
-		Mov_volantin m47 = m5.GetComponent<Mov_volantin>();
-		m47.Original_pos = m5.transform.position;
+		Mov_volantin mov5 = m5.GetComponent<Mov_volantin>();
+		mov5.Original_pos = m5.transform.position;
 		
 		GameObject m6 = GameObject.Find("P6_volantin");
-		Mov_volantin m57 = m6.GetComponent<Mov_volantin>();
-		m57.Original_pos = m6.transform.position;
+		Mov_volantin mov6 = m6.GetComponent<Mov_volantin>();
+		mov6.Original_pos = m6.transform.position;
 		
-		GameObject m7nuevo = GameObject.Find("P7_volantin");
-		Mov_volantin m67 = m7nuevo.GetComponent<Mov_volantin>();
-		m67.Original_pos = m7nuevo.transform.position;
+		GameObject m7 = GameObject.Find("P7_volantin");
+		Mov_volantin mov7 = m7.GetComponent<Mov_volantin>();
+		mov7.Original_pos = m7.transform.position;
 		
 		GameObject m8 = GameObject.Find("P8_volantin");
-		Mov_volantin m77 = m8.GetComponent<Mov_volantin>();
-		m77.Original_pos = m8.transform.position;
+		Mov_volantin mov8 = m8.GetComponent<Mov_volantin>();
+		mov8.Original_pos = m8.transform.position;
 		
 		GameObject m9 = GameObject.Find("P9_volantin");
-		Mov_volantin m87 = m9.GetComponent<Mov_volantin>();
-		m87.Original_pos = m9.transform.position;
+		Mov_volantin mov9 = m9.GetComponent<Mov_volantin>();
+		mov9.Original_pos = m9.transform.position;
 		
 		GameObject m10 = GameObject.Find("P10_volantin");
-		Mov_volantin m97 = m10.GetComponent<Mov_volantin>();
-		m97.Original_pos = m10.transform.position;
+		Mov_volantin mov10 = m10.GetComponent<Mov_volantin>();
+		mov10.Original_pos = m10.transform.position;
 	}
 	
 	/// <summary>
@@ -130,7 +130,7 @@ public class logic : MonoBehaviour {
 			audio1.clip=Lose;
 			audio1.enabled = true;
 			
-			Botones_Ingame fUNCION = Fin10.GetComponent<Botones_Ingame>();
+			Botones_Ingame funcion = Fin10.GetComponent<Botones_Ingame>();
 			
 			UILabel valor_texto = Fin8.GetComponent<UILabel>();
 			int puntos = PlayerPrefs.GetInt("Cortados");
@@ -157,7 +157,7 @@ public class logic : MonoBehaviour {
 						
 			// Points the in-game button on Fin10 at Map1, so the end-screen button restarts that
 			// map after a loss.
-			fUNCION.Accion_Ingame = "Map1";
+			funcion.Accion_Ingame = "Map1";
 		}
 
 		// Also persists the Pause flag written above, on win or loss.
@@ -221,10 +221,10 @@ public class logic : MonoBehaviour {
 		GameObject P2_camera = GameObject.Find("P2_camera");
 		
 		LineRenderer lineRenderer2 = P2_volantin.GetComponent<LineRenderer>();
-		Mov_volantin m17 = P2_volantin.GetComponent<Mov_volantin>();
+		Mov_volantin m2 = P2_volantin.GetComponent<Mov_volantin>();
 		
-		if(m17.quieto == false){
-			if(m17.cortado == true){
+		if(m2.quieto == false){
+			if(m2.cortado == true){
 				Hilo_cortado(P2_volantin, P2_camera, lineRenderer2);
 			}
 			lineRenderer2.SetPosition(1, P2_volantin.transform.position);
@@ -236,10 +236,10 @@ public class logic : MonoBehaviour {
 		GameObject P3_camera = GameObject.Find("P3_camera");
 		
 		LineRenderer lineRenderer3 = P3_volantin.GetComponent<LineRenderer>();
-		Mov_volantin m2 = P3_volantin.GetComponent<Mov_volantin>();
+		Mov_volantin m3 = P3_volantin.GetComponent<Mov_volantin>();
 		
-		if(m2.quieto == false){
-			if(m2.cortado == true){
+		if(m3.quieto == false){
+			if(m3.cortado == true){
 				Hilo_cortado(P3_volantin, P3_camera, lineRenderer3);
 			}
 			lineRenderer3.SetPosition(1, P3_volantin.transform.position);
@@ -251,10 +251,10 @@ public class logic : MonoBehaviour {
 		GameObject P4_camera = GameObject.Find("P4_camera");
 		
 		LineRenderer lineRenderer4 = P4_volantin.GetComponent<LineRenderer>();
-		Mov_volantin m3 = P4_volantin.GetComponent<Mov_volantin>();
+		Mov_volantin m4 = P4_volantin.GetComponent<Mov_volantin>();
 		
-		if(m3.quieto == false){
-			if(m3.cortado == true){
+		if(m4.quieto == false){
+			if(m4.cortado == true){
 				Hilo_cortado(P4_volantin, P4_camera, lineRenderer4);
 			}
 			lineRenderer4.SetPosition(1, P4_volantin.transform.position);
@@ -266,10 +266,10 @@ public class logic : MonoBehaviour {
 		GameObject P5_camera = GameObject.Find("P5_camera");
 		
 		LineRenderer lineRenderer5 = P5_volantin.GetComponent<LineRenderer>();
-		Mov_volantin m4 = P5_volantin.GetComponent<Mov_volantin>();
+		Mov_volantin m5 = P5_volantin.GetComponent<Mov_volantin>();
 		
-		if(m4.quieto == false){
-			if(m4.cortado == true){
+		if(m5.quieto == false){
+			if(m5.cortado == true){
 				Hilo_cortado(P5_volantin, P5_camera, lineRenderer5);
 			}
 			lineRenderer5.SetPosition(1, P5_volantin.transform.position);
@@ -281,10 +281,10 @@ public class logic : MonoBehaviour {
 		GameObject P6_camera = GameObject.Find("P6_camera");
 		
 		LineRenderer lineRenderer6 = P6_volantin.GetComponent<LineRenderer>();
-		Mov_volantin m5 = P6_volantin.GetComponent<Mov_volantin>();
+		Mov_volantin m6 = P6_volantin.GetComponent<Mov_volantin>();
 		
-		if(m5.quieto == false){
-			if(m5.cortado == true){
+		if(m6.quieto == false){
+			if(m6.cortado == true){
 				Hilo_cortado(P6_volantin, P6_camera, lineRenderer6);
 			}
 			lineRenderer6.SetPosition(1, P6_volantin.transform.position);
@@ -297,10 +297,10 @@ public class logic : MonoBehaviour {
 		
 		LineRenderer lineRenderer7 = P7_volantin.GetComponent<LineRenderer>();
 		
-		Mov_volantin m6 = P7_volantin.GetComponent<Mov_volantin>();
+		Mov_volantin m7 = P7_volantin.GetComponent<Mov_volantin>();
 		
-		if(m6.quieto == false){
-			if(m6.cortado == true){
+		if(m7.quieto == false){
+			if(m7.cortado == true){
 				Hilo_cortado(P7_volantin, P7_camera, lineRenderer7);
 			}
 			lineRenderer7.SetPosition(1, P7_volantin.transform.position);
@@ -312,10 +312,10 @@ public class logic : MonoBehaviour {
 		GameObject P8_camera = GameObject.Find("P8_camera");
 		
 		LineRenderer lineRenderer8 = P8_volantin.GetComponent<LineRenderer>();
-		Mov_volantin m7 = P8_volantin.GetComponent<Mov_volantin>();
+		Mov_volantin m8 = P8_volantin.GetComponent<Mov_volantin>();
 		
-		if(m7.quieto == false){
-			if(m7.cortado == true){
+		if(m8.quieto == false){
+			if(m8.cortado == true){
 				Hilo_cortado(P8_volantin, P8_camera, lineRenderer8);
 			}
 			lineRenderer8.SetPosition(1, P8_volantin.transform.position);
@@ -327,10 +327,10 @@ public class logic : MonoBehaviour {
 		GameObject P9_camera = GameObject.Find("P9_camera");
 		
 		LineRenderer lineRenderer9 = P9_volantin.GetComponent<LineRenderer>();
-		Mov_volantin m8 = P9_volantin.GetComponent<Mov_volantin>();
+		Mov_volantin m9 = P9_volantin.GetComponent<Mov_volantin>();
 		
-		if(m8.quieto == false){
-			if(m8.cortado == true){
+		if(m9.quieto == false){
+			if(m9.cortado == true){
 				Hilo_cortado(P9_volantin, P9_camera, lineRenderer9);
 			}
 			lineRenderer9.SetPosition(1, P9_volantin.transform.position);

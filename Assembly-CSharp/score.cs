@@ -17,10 +17,10 @@ public class score : MonoBehaviour
 	void OnGUI()
 	{
 		GameObject gameObject = GameObject.Find ("P1_volantin");
-		Mov_volantin RealVID = gameObject.GetComponent<Mov_volantin>();
+		Mov_volantin mov_volantin = gameObject.GetComponent<Mov_volantin>();
 		
 		// Hidden while the kite is still, so the panel does not show before play starts.
-		if (RealVID.quieto == false) {
+		if (mov_volantin.quieto == false) {
 
 			// Box de los texto
 			GUI.Box (new Rect (1, 40, 100, 120), string.Empty);
