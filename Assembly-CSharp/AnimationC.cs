@@ -19,12 +19,10 @@ public class AnimationC : MonoBehaviour {
     // Update is called once per frame
     public void Update() {
         if (USE==true) {
-            float speed = 1.0f;
-            anim.SetFloat("Speed", speed);
+            anim.SetFloat("Speed", 1.0f);
         }
         if (USE == false) {
-            float speed = 0f;
-            anim.SetFloat("Speed", speed);
+            anim.SetFloat("Speed", 0f);
         }
     }
 

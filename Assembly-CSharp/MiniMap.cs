@@ -33,20 +33,16 @@ public class minimap : MonoBehaviour
 		    {
 		        transform.LookAt(target);
 		    }
-		    var newPosZ = target.position.y;
 		    var _position = transform.position;
-		    _position.y = newPosZ;
+		    _position.y = target.position.y;
+		    _position.x = target.position.x;
 		    transform.position = _position;
-		    var newPosX = target.position.x;
-		    var _position1 = transform.position;
-		    _position1.x = newPosX;
-		    transform.position = _position1;
 		}
 	}
 	
 	public virtual void Start()
 	{
-		if ((bool) GetComponent<Rigidbody>())
+		if (GetComponent<Rigidbody>())
 		{
 		    // Keeps physics from spinning the body, so only LateUpdate sets its rotation.
 		    GetComponent<Rigidbody>().freezeRotation = true;

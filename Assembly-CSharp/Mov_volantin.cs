@@ -56,14 +56,13 @@ public class Mov_volantin : MonoBehaviour
 	
 	void LoadVolantin(){
 		GameObject gameag = GameObject.Find("Logic");
-		logic logico = gameag.GetComponent("logic") as logic;
+		logic logico = gameag.GetComponent<logic>();
 		logico.LanzarVolantin(id);
 	}
 	void OnDrawGizmosSelected ()
 	{
-		//buscamos c치maras:
+		//buscamos cámaras:
 		P1_cam = GameObject.Find("P1_camera");
-		Vector3 pos_P1 = P1_cam.transform.position;
 
 		Gizmos.color = Color.yellow;
 		Gizmos.DrawSphere(P1_cam.transform.position, radius);
@@ -153,7 +152,7 @@ public class Mov_volantin : MonoBehaviour
 		// button is released and, for kite 1, the model animation is stopped.
 		if(PlayerPrefs.GetInt("Pause")==0){
 		GameObject gameag = GameObject.Find("Logic");
-		logic logico = gameag.GetComponent("logic") as logic;
+		logic logico = gameag.GetComponent<logic>();
 
 		// The quieto and cortado checks make a kite with no health get cut only once, even though
 		// hp stays at or below zero.
@@ -237,7 +236,7 @@ public class Mov_volantin : MonoBehaviour
 			{
 				if(id==1){
 				GameObject anim =  GameObject.Find("Model");
-				AnimationC animar =anim.GetComponent("AnimationC") as AnimationC;
+				AnimationC animar =anim.GetComponent<AnimationC>();
 				animar.USE=true;
 				}
 				alargando=false;
@@ -267,7 +266,7 @@ public class Mov_volantin : MonoBehaviour
 			{
 				if(id==1){
 					GameObject anim =  GameObject.Find("Model");
-					AnimationC animar =anim.GetComponent("AnimationC") as AnimationC;
+					AnimationC animar =anim.GetComponent<AnimationC>();
 					animar.USE=false;
 				}
 				
@@ -286,7 +285,7 @@ public class Mov_volantin : MonoBehaviour
 				{
 					if(id==1){
 						GameObject anim =  GameObject.Find("Model");
-						AnimationC animar =anim.GetComponent("AnimationC") as AnimationC;
+						AnimationC animar =anim.GetComponent<AnimationC>();
 						animar.USE=false;
 					}
 					recogiendo=0;
@@ -321,7 +320,7 @@ public class Mov_volantin : MonoBehaviour
 				{
 					if(id==1){
 						GameObject anim =  GameObject.Find("Model");
-						AnimationC animar =anim.GetComponent("AnimationC") as AnimationC;
+						AnimationC animar =anim.GetComponent<AnimationC>();
 						animar.USE=false;
 					}
 					if(recogiendo==0)
@@ -389,7 +388,7 @@ public class Mov_volantin : MonoBehaviour
 		BtnElevando=false;
 			if(id==1){
 				GameObject anim =  GameObject.Find("Model");
-				AnimationC animar =anim.GetComponent("AnimationC") as AnimationC;
+				AnimationC animar =anim.GetComponent<AnimationC>();
 				animar.USE=false;
 			}
 	}
@@ -433,9 +432,9 @@ public class Mov_volantin : MonoBehaviour
 			Cortado_alturaHiloCam= Comision_Pos.y;
 			MyLine.SetPosition(1, Comision_Pos);
 			
-			//Sacar Cuenta de esta c치mara:
+			//Sacar Cuenta de esta cámara:
 			GameObject gameag = GameObject.Find("UI Root");
-			Cameras_Disabled script = gameag.GetComponent("Cameras_Disabled") as Cameras_Disabled;
+			Cameras_Disabled script = gameag.GetComponent<Cameras_Disabled>();
 			script.Disable();
 			string vol_j =  "Volantin"+PlayerPrefs.GetInt("Volantin_Jugando");
 			// The key is "Volantin" plus the number of the kite in play, so kite 2 uses
@@ -444,7 +443,7 @@ public class Mov_volantin : MonoBehaviour
 			
 			
 			GameObject gameag2 = GameObject.Find("Logic");
-			logic script2 = gameag2.GetComponent("logic") as logic;
+			logic script2 = gameag2.GetComponent<logic>();
 			
 			script2.fin_mapa(false,true);
 		}

@@ -49,10 +49,10 @@ public class RadarArrows : MonoBehaviour
 	
 	public virtual void Start()
 	{
-		var _colliding = (Camera) gameObject.GetComponent(typeof(Camera));
-		if ((bool) (Camera) gameObject.GetComponent(typeof(Camera)))
+		var _camera = gameObject.GetComponent<Camera>();
+		if (_camera)
 		{
-		    cam = _colliding;
+		    cam = _camera;
 		    if (arrow != null)
 		    {
 		        errorless = true;
@@ -81,43 +81,43 @@ public class RadarArrows : MonoBehaviour
 		    screenSlope = (float) cam.pixelHeight / cam.pixelWidth;
 		    halfSize = size / 2;
 		
-		    object insertionPoint = null;
+		    GameObject[] targets = null;
 		    for (int i = 0; i < 10; i++)
 		    {
 		        switch (i)
 		        {
 		            case 2:
-		                insertionPoint = GameObject.FindGameObjectsWithTag("Volantin2");
+		                targets = GameObject.FindGameObjectsWithTag("Volantin2");
 		                break;
 		            case 3:
-		                insertionPoint = GameObject.FindGameObjectsWithTag("Volantin3");
+		                targets = GameObject.FindGameObjectsWithTag("Volantin3");
 		                break;
 		            case 4:
-		                insertionPoint = GameObject.FindGameObjectsWithTag("Volantin4");
+		                targets = GameObject.FindGameObjectsWithTag("Volantin4");
 		                break;
 		            case 5:
-		                insertionPoint = GameObject.FindGameObjectsWithTag("Volantin5");
+		                targets = GameObject.FindGameObjectsWithTag("Volantin5");
 		                break;
 		            case 6:
-		                insertionPoint = GameObject.FindGameObjectsWithTag("Volantin6");
+		                targets = GameObject.FindGameObjectsWithTag("Volantin6");
 		                break;
 		            case 7:
-		                insertionPoint = GameObject.FindGameObjectsWithTag("Volantin7");
+		                targets = GameObject.FindGameObjectsWithTag("Volantin7");
 		                break;
 		            case 8:
-		                insertionPoint = GameObject.FindGameObjectsWithTag("Volantin8");
+		                targets = GameObject.FindGameObjectsWithTag("Volantin8");
 		                break;
 		            case 9:
-		                insertionPoint = GameObject.FindGameObjectsWithTag("Volantin9");
+		                targets = GameObject.FindGameObjectsWithTag("Volantin9");
 		                break;
 		        }
-		        if (insertionPoint == null)
+		        if (targets == null)
 		        {
 		            continue;
 		        }
 		        // The loop counter starts at 0 but only cases 2 to 9 set a tag, so each pass reads
 		        // the arrays for those tags.
-		        foreach (GameObject obj in (object[]) insertionPoint)
+		        foreach (GameObject obj in targets)
 		        {
 		            var angle = hoverAngle - 180;
 		            var angleRadian = angle * Mathf.PI / 180;
@@ -151,7 +151,7 @@ public class RadarArrows : MonoBehaviour
 		                arrowPos < 0 ||
 		                arrowPos > cam.pixelWidth)
 		            {
-		                var realArrowAngle = CalculateAngle(cam.pixelWidth / 2, cam.pixelHeight / 2, arrowPos, arrowPosY);
+		                var realArrowAngle = CalculateAngle(xCenter, yCenter, arrowPos, arrowPosY);
 		                var arrowPoint = ProjectToEdge(arrowPos, arrowPosY);
 		
 		                // The GUI matrix is rotated around the arrow's pivot for one draw, then
@@ -202,12 +202,12 @@ public class RadarArrows : MonoBehaviour
 	/// </summary>
 	public virtual Vector2 ProjectToEdge(float x2, float y2)
 	{
-		var xR = x2 - cam.pixelWidth / 2;
-		var yR = y2 - cam.pixelHeight / 2;
+		var xR = x2 - xCenter;
+		var yR = y2 - yCenter;
 		var slope = yR / xR;
 		var ret = new Vector2(0, 0);
 		
-		var tmp = default(float);
+		float tmp;
 		if (slope > screenSlope || slope < -screenSlope)
 		{
 		    tmp = (yCenter - halfSize) / yR;
