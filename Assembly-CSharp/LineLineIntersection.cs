@@ -1,6 +1,6 @@
 using UnityEngine;
 /// <summary>
-/// Tests one pair of kite strings per frame for crossing and settles which kite is cut; the ten
+/// Tests every pair of kite strings each frame for crossing and settles which kite is cut; the ten
 /// kites are wired as pairs A..J, where the "1" object is the string's lower end and the "2" object
 /// carries the Mov_volantin.
 /// </summary>
@@ -24,10 +24,9 @@ public class LineLineIntersection : MonoBehaviour
 
         Mov_volantin m1 = null, m2 = null;
 
-        // calculo walks all 45 unordered pairs of the ten kites, one per frame: 0-8 pair A with
-        // B..J, 9-16 pair B with C..J, and so on down to 44 for I-J. Each block increments
-        // calculo, so the if chain must stay in ascending order or a later block would also run
-        // this frame.
+        // calculo walks all 45 unordered pairs of the ten kites: 0-8 pair A with B..J, 9-16 pair
+        // B with C..J, and so on down to 44 for I-J. Each block increments calculo, so the next
+        // block in the ascending chain runs in the same frame and every pair is tested each frame.
         if (calculo == 0)
         {
             Player1_1 = A1; Player1_2 = A2; m1 = Player1_2.GetComponent<Mov_volantin>();
@@ -84,7 +83,7 @@ public class LineLineIntersection : MonoBehaviour
         }
 
         // The B pairings start here; B-A was already tested at calculo 0, so every pair is tested
-        // only once per 45-frame cycle.
+        // only once per frame.
         if (calculo == 9)
         {
             Player1_1 = B1; Player1_2 = B2; m1 = Player1_2.GetComponent<Mov_volantin>();
@@ -405,7 +404,6 @@ public class LineLineIntersection : MonoBehaviour
 
             int val = 40;
             int valor = m.hp + val;
-            Mov_volantin m1 = A1.GetComponent<Mov_volantin>();
             // Clamp example: hp 75 + 40 = 115 is set to 100, while hp 50 becomes 90.
             if (valor >= 100)
             {
