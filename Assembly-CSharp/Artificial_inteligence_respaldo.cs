@@ -982,8 +982,8 @@ public class Artificial_inteligence_respaldo : MonoBehaviour
             Donde = "derecha";
         }
 
-        float distancia_y = Vector3.Distance(Jugador_script.Comision_Pos, Jugador2_script.Comision_Pos);
-        float dist3 = Vector3.Distance(P1_v.transform.position, P1_c.transform.position);
+        float distancia_comision = Vector3.Distance(Jugador_script.Comision_Pos, Jugador2_script.Comision_Pos);
+        float distancia = Vector3.Distance(P1_v.transform.position, P1_c.transform.position);
 
         // The branches form a priority list, and the first match wins. First, an expired raise
         // timer always returns to paying out line. Next comes the low-and-heading-up raise, then
@@ -1003,7 +1003,7 @@ public class Artificial_inteligence_respaldo : MonoBehaviour
             tiempo_bool = true;
             tiempo = 0;
         }
-        else if (dist3 < 10)
+        else if (distancia < 10)
         {
             Jugador2_script.BtnElevando = false;
             Jugador2_script.BtnAlargando = true;
@@ -1018,7 +1018,7 @@ public class Artificial_inteligence_respaldo : MonoBehaviour
             Jugador2_script.BtnElevando = true;
             Jugador2_script.BtnAlargando = false;
         }
-        else if (distancia_y > 0 && distancia_y < 3.2)
+        else if (distancia_comision > 0 && distancia_comision < 3.2)
         {
             Jugador2_script.BtnElevando = false;
             Jugador2_script.BtnAlargando = true;
