@@ -7,7 +7,7 @@ using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Rivals, string fights, cuts and the end of a round, the mission timer, the HUD and the ad (J16-J20, J24).</summary>
+/// <summary>Rivals, string fights, cuts and the end of a round, the mission timer, the HUD and the ad.</summary>
 public class CombatTests
 {
 	const string Ad = "Interstitial ad shown (interstitial)";
@@ -47,7 +47,7 @@ public class CombatTests
 	}
 
 	[Fact]
-	public void J16_RivalsFlyAndSteerByThemselvesAfterThePlayer()
+	public void RivalsFlyAndSteerByThemselvesAfterThePlayer()
 	{
 		using Game game = Round();
 		Mov_volantin rival = Kite(2);
@@ -64,7 +64,7 @@ public class CombatTests
 	}
 
 	[Fact]
-	public void J17_CrossingStringsCutTheRivalThatPullsAndRewardThePlayer()
+	public void CrossingStringsCutTheRivalThatPullsAndRewardThePlayer()
 	{
 		using Game game = Round();
 		game.Do("send Alargue OnPress true", "wait 1.5");
@@ -84,7 +84,7 @@ public class CombatTests
 	}
 
 	[Fact]
-	public void J18_LettingOutTooLowCutsThePlayersKiteAndEndsTheRound()
+	public void LettingOutTooLowCutsThePlayersKiteAndEndsTheRound()
 	{
 		using Game game = Round();
 		game.Do("send Alargue OnPress true", "wait 6");
@@ -101,7 +101,7 @@ public class CombatTests
 	}
 
 	[Fact]
-	public void J19_TheMissionTimeRunsOutAndEndsTheMap()
+	public void TheMissionTimeRunsOutAndEndsTheMap()
 	{
 		using var game = new Game("mapa", () => PlayerPrefs.SetInt("Mision Time", 5));
 		game.Do("wait 2.5");
@@ -113,7 +113,7 @@ public class CombatTests
 	}
 
 	[Fact]
-	public void J20_TheHudShowsMissionBattlesWonHpTheScorePanelAndEdgeArrows()
+	public void TheHudShowsMissionBattlesWonHpTheScorePanelAndEdgeArrows()
 	{
 		using Game game = Round(() => { PlayerPrefs.SetInt("Mision Meta", 25); PlayerPrefs.SetInt("Mision Time", 600); });
 		game.Do("wait 0.5");
@@ -128,7 +128,7 @@ public class CombatTests
 	}
 
 	[Fact]
-	public void J24_TheEndOfARoundShowsTheFullScreenAdOnce()
+	public void TheEndOfARoundShowsTheFullScreenAdOnce()
 	{
 		using var game = new Game("mapa", () => PlayerPrefs.SetInt("Mision Time", 1));
 		game.Do("wait 3");

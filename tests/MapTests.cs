@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>The map scenes (J12-J15, J21-J23): one test a job.</summary>
+/// <summary>The map scenes: one test a job.</summary>
 public class MapTests
 {
 	internal static Mov_volantin Kite(int n) => Game.Get<Mov_volantin>("P" + n + "_volantin");

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>The menu scene (J2-J11) and the game-over screen.</summary>
+/// <summary>The menu scene and the game-over screen.</summary>
 public class MenuTests
 {
 	static string Text(string name) => Engine.AllObjects.First(g => g.name == name).GetComponent<UILabel>().text;
