@@ -22,63 +22,61 @@ public class LineLineIntersection : MonoBehaviour
     {
         GameObject Player1_1 = null, Player2_1 = null, Player1_2 = null, Player2_2 = null;
 
-        Mov_volantin m1 = null, m2 = null;
-
         // calculo walks all 45 unordered pairs of the ten kites: 0-8 pair A with B..J, 9-16 pair
         // B with C..J, and so on down to 44 for I-J. Each block increments calculo, so the next
         // block in the ascending chain runs in the same frame and every pair is tested each frame.
         if (calculo == 0)
         {
-            Player1_1 = A1; Player1_2 = A2; m1 = Player1_2.GetComponent<Mov_volantin>();
-            Player2_1 = B1; Player2_2 = B2; m2 = Player2_2.GetComponent<Mov_volantin>(); calculo++;
+            Player1_1 = A1; Player1_2 = A2;
+            Player2_1 = B1; Player2_2 = B2; calculo++;
             Update_Comi(Player1_1, Player1_2, Player2_1, Player2_2);
         }
         if (calculo == 1)
         {
-            Player1_1 = A1; Player1_2 = A2; m1 = Player1_2.GetComponent<Mov_volantin>();
-            Player2_1 = C1; Player2_2 = C2; m2 = Player2_2.GetComponent<Mov_volantin>(); calculo++;
+            Player1_1 = A1; Player1_2 = A2;
+            Player2_1 = C1; Player2_2 = C2; calculo++;
             Update_Comi(Player1_1, Player1_2, Player2_1, Player2_2);
         }
         if (calculo == 2)
         {
-            Player1_1 = A1; Player1_2 = A2; m1 = Player1_2.GetComponent<Mov_volantin>();
-            Player2_1 = D1; Player2_2 = D2; m2 = Player2_2.GetComponent<Mov_volantin>(); calculo++;
+            Player1_1 = A1; Player1_2 = A2;
+            Player2_1 = D1; Player2_2 = D2; calculo++;
             Update_Comi(Player1_1, Player1_2, Player2_1, Player2_2);
         }
         if (calculo == 3)
         {
-            Player1_1 = A1; Player1_2 = A2; m1 = Player1_2.GetComponent<Mov_volantin>();
-            Player2_1 = E1; Player2_2 = E2; m2 = Player2_2.GetComponent<Mov_volantin>(); calculo++;
+            Player1_1 = A1; Player1_2 = A2;
+            Player2_1 = E1; Player2_2 = E2; calculo++;
             Update_Comi(Player1_1, Player1_2, Player2_1, Player2_2);
         }
         if (calculo == 4)
         {
-            Player1_1 = A1; Player1_2 = A2; m1 = Player1_2.GetComponent<Mov_volantin>();
-            Player2_1 = F1; Player2_2 = F2; m2 = Player2_2.GetComponent<Mov_volantin>(); calculo++;
+            Player1_1 = A1; Player1_2 = A2;
+            Player2_1 = F1; Player2_2 = F2; calculo++;
             Update_Comi(Player1_1, Player1_2, Player2_1, Player2_2);
         }
         if (calculo == 5)
         {
-            Player1_1 = A1; Player1_2 = A2; m1 = Player1_2.GetComponent<Mov_volantin>();
-            Player2_1 = G1; Player2_2 = G2; m2 = Player2_2.GetComponent<Mov_volantin>(); calculo++;
+            Player1_1 = A1; Player1_2 = A2;
+            Player2_1 = G1; Player2_2 = G2; calculo++;
             Update_Comi(Player1_1, Player1_2, Player2_1, Player2_2);
         }
         if (calculo == 6)
         {
-            Player1_1 = A1; Player1_2 = A2; m1 = Player1_2.GetComponent<Mov_volantin>();
-            Player2_1 = H1; Player2_2 = H2; m2 = Player2_2.GetComponent<Mov_volantin>(); calculo++;
+            Player1_1 = A1; Player1_2 = A2;
+            Player2_1 = H1; Player2_2 = H2; calculo++;
             Update_Comi(Player1_1, Player1_2, Player2_1, Player2_2);
         }
         if (calculo == 7)
         {
-            Player1_1 = A1; Player1_2 = A2; m1 = Player1_2.GetComponent<Mov_volantin>();
-            Player2_1 = I1; Player2_2 = I2; m2 = Player2_2.GetComponent<Mov_volantin>(); calculo++;
+            Player1_1 = A1; Player1_2 = A2;
+            Player2_1 = I1; Player2_2 = I2; calculo++;
             Update_Comi(Player1_1, Player1_2, Player2_1, Player2_2);
         }
         if (calculo == 8)
         {
-            Player1_1 = A1; Player1_2 = A2; m1 = Player1_2.GetComponent<Mov_volantin>();
-            Player2_1 = J1; Player2_2 = J2; m2 = Player2_2.GetComponent<Mov_volantin>(); calculo++;
+            Player1_1 = A1; Player1_2 = A2;
+            Player2_1 = J1; Player2_2 = J2; calculo++;
             Update_Comi(Player1_1, Player1_2, Player2_1, Player2_2);
         }
 
@@ -86,226 +84,226 @@ public class LineLineIntersection : MonoBehaviour
         // only once per frame.
         if (calculo == 9)
         {
-            Player1_1 = B1; Player1_2 = B2; m1 = Player1_2.GetComponent<Mov_volantin>();
-            Player2_1 = C1; Player2_2 = C2; m2 = Player2_2.GetComponent<Mov_volantin>(); calculo++;
+            Player1_1 = B1; Player1_2 = B2;
+            Player2_1 = C1; Player2_2 = C2; calculo++;
             Update_Comi(Player1_1, Player1_2, Player2_1, Player2_2);
         }
         if (calculo == 10)
         {
-            Player1_1 = B1; Player1_2 = B2; m1 = Player1_2.GetComponent<Mov_volantin>();
-            Player2_1 = D1; Player2_2 = D2; m2 = Player2_2.GetComponent<Mov_volantin>(); calculo++;
+            Player1_1 = B1; Player1_2 = B2;
+            Player2_1 = D1; Player2_2 = D2; calculo++;
             Update_Comi(Player1_1, Player1_2, Player2_1, Player2_2);
         }
         if (calculo == 11)
         {
-            Player1_1 = B1; Player1_2 = B2; m1 = Player1_2.GetComponent<Mov_volantin>();
-            Player2_1 = E1; Player2_2 = E2; m2 = Player2_2.GetComponent<Mov_volantin>(); calculo++;
+            Player1_1 = B1; Player1_2 = B2;
+            Player2_1 = E1; Player2_2 = E2; calculo++;
             Update_Comi(Player1_1, Player1_2, Player2_1, Player2_2);
         }
         if (calculo == 12)
         {
-            Player1_1 = B1; Player1_2 = B2; m1 = Player1_2.GetComponent<Mov_volantin>();
-            Player2_1 = F1; Player2_2 = F2; m2 = Player2_2.GetComponent<Mov_volantin>(); calculo++;
+            Player1_1 = B1; Player1_2 = B2;
+            Player2_1 = F1; Player2_2 = F2; calculo++;
             Update_Comi(Player1_1, Player1_2, Player2_1, Player2_2);
         }
         if (calculo == 13)
         {
-            Player1_1 = B1; Player1_2 = B2; m1 = Player1_2.GetComponent<Mov_volantin>();
-            Player2_1 = G1; Player2_2 = G2; m2 = Player2_2.GetComponent<Mov_volantin>(); calculo++;
+            Player1_1 = B1; Player1_2 = B2;
+            Player2_1 = G1; Player2_2 = G2; calculo++;
             Update_Comi(Player1_1, Player1_2, Player2_1, Player2_2);
         }
         if (calculo == 14)
         {
-            Player1_1 = B1; Player1_2 = B2; m1 = Player1_2.GetComponent<Mov_volantin>();
-            Player2_1 = H1; Player2_2 = H2; m2 = Player2_2.GetComponent<Mov_volantin>(); calculo++;
+            Player1_1 = B1; Player1_2 = B2;
+            Player2_1 = H1; Player2_2 = H2; calculo++;
             Update_Comi(Player1_1, Player1_2, Player2_1, Player2_2);
         }
         if (calculo == 15)
         {
-            Player1_1 = B1; Player1_2 = B2; m1 = Player1_2.GetComponent<Mov_volantin>();
-            Player2_1 = I1; Player2_2 = I2; m2 = Player2_2.GetComponent<Mov_volantin>(); calculo++;
+            Player1_1 = B1; Player1_2 = B2;
+            Player2_1 = I1; Player2_2 = I2; calculo++;
             Update_Comi(Player1_1, Player1_2, Player2_1, Player2_2);
         }
         if (calculo == 16)
         {
-            Player1_1 = B1; Player1_2 = B2; m1 = Player1_2.GetComponent<Mov_volantin>();
-            Player2_1 = J1; Player2_2 = J2; m2 = Player2_2.GetComponent<Mov_volantin>(); calculo++;
+            Player1_1 = B1; Player1_2 = B2;
+            Player2_1 = J1; Player2_2 = J2; calculo++;
             Update_Comi(Player1_1, Player1_2, Player2_1, Player2_2);
         }
 
         if (calculo == 17)
         {
-            Player1_1 = C1; Player1_2 = C2; m1 = Player1_2.GetComponent<Mov_volantin>();
-            Player2_1 = D1; Player2_2 = D2; m2 = Player2_2.GetComponent<Mov_volantin>(); calculo++;
+            Player1_1 = C1; Player1_2 = C2;
+            Player2_1 = D1; Player2_2 = D2; calculo++;
             Update_Comi(Player1_1, Player1_2, Player2_1, Player2_2);
         }
         if (calculo == 18)
         {
-            Player1_1 = C1; Player1_2 = C2; m1 = Player1_2.GetComponent<Mov_volantin>();
-            Player2_1 = E1; Player2_2 = E2; m2 = Player2_2.GetComponent<Mov_volantin>(); calculo++;
+            Player1_1 = C1; Player1_2 = C2;
+            Player2_1 = E1; Player2_2 = E2; calculo++;
             Update_Comi(Player1_1, Player1_2, Player2_1, Player2_2);
         }
         if (calculo == 19)
         {
-            Player1_1 = C1; Player1_2 = C2; m1 = Player1_2.GetComponent<Mov_volantin>();
-            Player2_1 = F1; Player2_2 = F2; m2 = Player2_2.GetComponent<Mov_volantin>(); calculo++;
+            Player1_1 = C1; Player1_2 = C2;
+            Player2_1 = F1; Player2_2 = F2; calculo++;
             Update_Comi(Player1_1, Player1_2, Player2_1, Player2_2);
         }
         if (calculo == 20)
         {
-            Player1_1 = C1; Player1_2 = C2; m1 = Player1_2.GetComponent<Mov_volantin>();
-            Player2_1 = G1; Player2_2 = G2; m2 = Player2_2.GetComponent<Mov_volantin>(); calculo++;
+            Player1_1 = C1; Player1_2 = C2;
+            Player2_1 = G1; Player2_2 = G2; calculo++;
             Update_Comi(Player1_1, Player1_2, Player2_1, Player2_2);
         }
         if (calculo == 21)
         {
-            Player1_1 = C1; Player1_2 = C2; m1 = Player1_2.GetComponent<Mov_volantin>();
-            Player2_1 = H1; Player2_2 = H2; m2 = Player2_2.GetComponent<Mov_volantin>(); calculo++;
+            Player1_1 = C1; Player1_2 = C2;
+            Player2_1 = H1; Player2_2 = H2; calculo++;
             Update_Comi(Player1_1, Player1_2, Player2_1, Player2_2);
         }
         if (calculo == 22)
         {
-            Player1_1 = C1; Player1_2 = C2; m1 = Player1_2.GetComponent<Mov_volantin>();
-            Player2_1 = I1; Player2_2 = I2; m2 = Player2_2.GetComponent<Mov_volantin>(); calculo++;
+            Player1_1 = C1; Player1_2 = C2;
+            Player2_1 = I1; Player2_2 = I2; calculo++;
             Update_Comi(Player1_1, Player1_2, Player2_1, Player2_2);
         }
         if (calculo == 23)
         {
-            Player1_1 = C1; Player1_2 = C2; m1 = Player1_2.GetComponent<Mov_volantin>();
-            Player2_1 = J1; Player2_2 = J2; m2 = Player2_2.GetComponent<Mov_volantin>(); calculo++;
+            Player1_1 = C1; Player1_2 = C2;
+            Player2_1 = J1; Player2_2 = J2; calculo++;
             Update_Comi(Player1_1, Player1_2, Player2_1, Player2_2);
         }
 
         if (calculo == 24)
         {
-            Player1_1 = D1; Player1_2 = D2; m1 = Player1_2.GetComponent<Mov_volantin>();
-            Player2_1 = E1; Player2_2 = E2; m2 = Player2_2.GetComponent<Mov_volantin>(); calculo++;
+            Player1_1 = D1; Player1_2 = D2;
+            Player2_1 = E1; Player2_2 = E2; calculo++;
             Update_Comi(Player1_1, Player1_2, Player2_1, Player2_2);
         }
         if (calculo == 25)
         {
-            Player1_1 = D1; Player1_2 = D2; m1 = Player1_2.GetComponent<Mov_volantin>();
-            Player2_1 = F1; Player2_2 = F2; m2 = Player2_2.GetComponent<Mov_volantin>(); calculo++;
+            Player1_1 = D1; Player1_2 = D2;
+            Player2_1 = F1; Player2_2 = F2; calculo++;
             Update_Comi(Player1_1, Player1_2, Player2_1, Player2_2);
         }
         if (calculo == 26)
         {
-            Player1_1 = D1; Player1_2 = D2; m1 = Player1_2.GetComponent<Mov_volantin>();
-            Player2_1 = G1; Player2_2 = G2; m2 = Player2_2.GetComponent<Mov_volantin>(); calculo++;
+            Player1_1 = D1; Player1_2 = D2;
+            Player2_1 = G1; Player2_2 = G2; calculo++;
             Update_Comi(Player1_1, Player1_2, Player2_1, Player2_2);
         }
         if (calculo == 27)
         {
-            Player1_1 = D1; Player1_2 = D2; m1 = Player1_2.GetComponent<Mov_volantin>();
-            Player2_1 = H1; Player2_2 = H2; m2 = Player2_2.GetComponent<Mov_volantin>(); calculo++;
+            Player1_1 = D1; Player1_2 = D2;
+            Player2_1 = H1; Player2_2 = H2; calculo++;
             Update_Comi(Player1_1, Player1_2, Player2_1, Player2_2);
         }
         if (calculo == 28)
         {
-            Player1_1 = D1; Player1_2 = D2; m1 = Player1_2.GetComponent<Mov_volantin>();
-            Player2_1 = I1; Player2_2 = I2; m2 = Player2_2.GetComponent<Mov_volantin>(); calculo++;
+            Player1_1 = D1; Player1_2 = D2;
+            Player2_1 = I1; Player2_2 = I2; calculo++;
             Update_Comi(Player1_1, Player1_2, Player2_1, Player2_2);
         }
         if (calculo == 29)
         {
-            Player1_1 = D1; Player1_2 = D2; m1 = Player1_2.GetComponent<Mov_volantin>();
-            Player2_1 = J1; Player2_2 = J2; m2 = Player2_2.GetComponent<Mov_volantin>(); calculo++;
+            Player1_1 = D1; Player1_2 = D2;
+            Player2_1 = J1; Player2_2 = J2; calculo++;
             Update_Comi(Player1_1, Player1_2, Player2_1, Player2_2);
         }
 
         if (calculo == 30)
         {
-            Player1_1 = E1; Player1_2 = E2; m1 = Player1_2.GetComponent<Mov_volantin>();
-            Player2_1 = F1; Player2_2 = F2; m2 = Player2_2.GetComponent<Mov_volantin>(); calculo++;
+            Player1_1 = E1; Player1_2 = E2;
+            Player2_1 = F1; Player2_2 = F2; calculo++;
             Update_Comi(Player1_1, Player1_2, Player2_1, Player2_2);
         }
         if (calculo == 31)
         {
-            Player1_1 = E1; Player1_2 = E2; m1 = Player1_2.GetComponent<Mov_volantin>();
-            Player2_1 = G1; Player2_2 = G2; m2 = Player2_2.GetComponent<Mov_volantin>(); calculo++;
+            Player1_1 = E1; Player1_2 = E2;
+            Player2_1 = G1; Player2_2 = G2; calculo++;
             Update_Comi(Player1_1, Player1_2, Player2_1, Player2_2);
         }
         if (calculo == 32)
         {
-            Player1_1 = E1; Player1_2 = E2; m1 = Player1_2.GetComponent<Mov_volantin>();
-            Player2_1 = H1; Player2_2 = H2; m2 = Player2_2.GetComponent<Mov_volantin>(); calculo++;
+            Player1_1 = E1; Player1_2 = E2;
+            Player2_1 = H1; Player2_2 = H2; calculo++;
             Update_Comi(Player1_1, Player1_2, Player2_1, Player2_2);
         }
         if (calculo == 33)
         {
-            Player1_1 = E1; Player1_2 = E2; m1 = Player1_2.GetComponent<Mov_volantin>();
-            Player2_1 = I1; Player2_2 = I2; m2 = Player2_2.GetComponent<Mov_volantin>(); calculo++;
+            Player1_1 = E1; Player1_2 = E2;
+            Player2_1 = I1; Player2_2 = I2; calculo++;
             Update_Comi(Player1_1, Player1_2, Player2_1, Player2_2);
         }
         if (calculo == 34)
         {
-            Player1_1 = E1; Player1_2 = E2; m1 = Player1_2.GetComponent<Mov_volantin>();
-            Player2_1 = J1; Player2_2 = J2; m2 = Player2_2.GetComponent<Mov_volantin>(); calculo++;
+            Player1_1 = E1; Player1_2 = E2;
+            Player2_1 = J1; Player2_2 = J2; calculo++;
             Update_Comi(Player1_1, Player1_2, Player2_1, Player2_2);
         }
 
         if (calculo == 35)
         {
-            Player1_1 = F1; Player1_2 = F2; m1 = Player1_2.GetComponent<Mov_volantin>();
-            Player2_1 = G1; Player2_2 = G2; m2 = Player2_2.GetComponent<Mov_volantin>(); calculo++;
+            Player1_1 = F1; Player1_2 = F2;
+            Player2_1 = G1; Player2_2 = G2; calculo++;
             Update_Comi(Player1_1, Player1_2, Player2_1, Player2_2);
         }
         if (calculo == 36)
         {
-            Player1_1 = F1; Player1_2 = F2; m1 = Player1_2.GetComponent<Mov_volantin>();
-            Player2_1 = H1; Player2_2 = H2; m2 = Player2_2.GetComponent<Mov_volantin>(); calculo++;
+            Player1_1 = F1; Player1_2 = F2;
+            Player2_1 = H1; Player2_2 = H2; calculo++;
             Update_Comi(Player1_1, Player1_2, Player2_1, Player2_2);
         }
         if (calculo == 37)
         {
-            Player1_1 = F1; Player1_2 = F2; m1 = Player1_2.GetComponent<Mov_volantin>();
-            Player2_1 = I1; Player2_2 = I2; m2 = Player2_2.GetComponent<Mov_volantin>(); calculo++;
+            Player1_1 = F1; Player1_2 = F2;
+            Player2_1 = I1; Player2_2 = I2; calculo++;
             Update_Comi(Player1_1, Player1_2, Player2_1, Player2_2);
         }
         if (calculo == 38)
         {
-            Player1_1 = F1; Player1_2 = F2; m1 = Player1_2.GetComponent<Mov_volantin>();
-            Player2_1 = J1; Player2_2 = J2; m2 = Player2_2.GetComponent<Mov_volantin>(); calculo++;
+            Player1_1 = F1; Player1_2 = F2;
+            Player2_1 = J1; Player2_2 = J2; calculo++;
             Update_Comi(Player1_1, Player1_2, Player2_1, Player2_2);
         }
 
         if (calculo == 39)
         {
-            Player1_1 = G1; Player1_2 = G2; m1 = Player1_2.GetComponent<Mov_volantin>();
-            Player2_1 = H1; Player2_2 = H2; m2 = Player2_2.GetComponent<Mov_volantin>(); calculo++;
+            Player1_1 = G1; Player1_2 = G2;
+            Player2_1 = H1; Player2_2 = H2; calculo++;
             Update_Comi(Player1_1, Player1_2, Player2_1, Player2_2);
         }
         if (calculo == 40)
         {
-            Player1_1 = G1; Player1_2 = G2; m1 = Player1_2.GetComponent<Mov_volantin>();
-            Player2_1 = I1; Player2_2 = I2; m2 = Player2_2.GetComponent<Mov_volantin>(); calculo++;
+            Player1_1 = G1; Player1_2 = G2;
+            Player2_1 = I1; Player2_2 = I2; calculo++;
             Update_Comi(Player1_1, Player1_2, Player2_1, Player2_2);
         }
         if (calculo == 41)
         {
-            Player1_1 = G1; Player1_2 = G2; m1 = Player1_2.GetComponent<Mov_volantin>();
-            Player2_1 = J1; Player2_2 = J2; m2 = Player2_2.GetComponent<Mov_volantin>(); calculo++;
+            Player1_1 = G1; Player1_2 = G2;
+            Player2_1 = J1; Player2_2 = J2; calculo++;
             Update_Comi(Player1_1, Player1_2, Player2_1, Player2_2);
         }
 
         if (calculo == 42)
         {
-            Player1_1 = H1; Player1_2 = H2; m1 = Player1_2.GetComponent<Mov_volantin>();
-            Player2_1 = I1; Player2_2 = I2; m2 = Player2_2.GetComponent<Mov_volantin>(); calculo++;
+            Player1_1 = H1; Player1_2 = H2;
+            Player2_1 = I1; Player2_2 = I2; calculo++;
             Update_Comi(Player1_1, Player1_2, Player2_1, Player2_2);
         }
         if (calculo == 43)
         {
-            Player1_1 = H1; Player1_2 = H2; m1 = Player1_2.GetComponent<Mov_volantin>();
-            Player2_1 = J1; Player2_2 = J2; m2 = Player2_2.GetComponent<Mov_volantin>(); calculo++;
+            Player1_1 = H1; Player1_2 = H2;
+            Player2_1 = J1; Player2_2 = J2; calculo++;
             Update_Comi(Player1_1, Player1_2, Player2_1, Player2_2);
         }
 
         if (calculo == 44)
         {
-            Player1_1 = I1; Player1_2 = I2; m1 = Player1_2.GetComponent<Mov_volantin>();
+            Player1_1 = I1; Player1_2 = I2;
             // Resets instead of incrementing, so the cycle restarts at A-B on the next frame.
-            Player2_1 = J1; Player2_2 = J2; m2 = Player2_2.GetComponent<Mov_volantin>(); calculo = 0;
+            Player2_1 = J1; Player2_2 = J2; calculo = 0;
             Update_Comi(Player1_1, Player1_2, Player2_1, Player2_2);
         }
     }
@@ -320,9 +318,6 @@ public class LineLineIntersection : MonoBehaviour
     {
         Vector3 pointA = Vector3.zero;
         Vector3 pointB = Vector3.zero;
-
-        Mov_volantin m1 = Player1_2.GetComponent<Mov_volantin>();
-        Mov_volantin m2 = Player2_2.GetComponent<Mov_volantin>();
 
         // The lower end is taken 2 units below the object's position, while the kite end is used
         // as-is.
