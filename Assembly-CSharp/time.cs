@@ -19,7 +19,7 @@ public class time : MonoBehaviour {
 		}
 		
 		// Mission Win/Loss if active flag enable when the mission start
-		if (timeLeft <= 0 & active == true && PlayerPrefs.GetInt ("Mision Time") != 0) {
+		if (timeLeft <= 0 && active == true && PlayerPrefs.GetInt ("Mision Time") != 0) {
 			GameObject gameObject = GameObject.Find ("Logic");
 			logic logic = gameObject.GetComponent<logic>();
 			logic.fin_mapa(true, false);
